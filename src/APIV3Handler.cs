@@ -113,3 +113,27 @@ namespace wInPTV
         public string name { get; set; }
     }
 }
+
+namespace LocalBTV
+{
+    public class ProgramDetailRoot
+    {
+        public DateTime start_time { get; set; }
+        public DateTime end_time { get; set; }
+
+        public ProgramDetail programDetail { get; set; }
+    }
+
+    public class ProgramDetail
+    {
+        public string title { get; set; }
+        public string secondary_title { get; set; }
+        public string episode_title { get; set; }
+        public string description { get; set; }
+        public string category { get; set; }
+        public string movie_rating { get; set; }
+        public string tv_rating { get; set; }
+        public int release_year { get; set; }
+        public bool closed_captioning { get; set; }
+    }
+}

@@ -22,7 +22,7 @@ namespace wInPTV
         {
             bool result = false;
 
-            var client = new RestClient("https://api.mybtv.net");
+            var client = new RestClient(new Settings().localBtvUrl);
             var request = new RestRequest("v2/devices/create_code", Method.Post);
             request.AddHeader("User-Agent", "Dalvik/2.1.0 (Linux; U; Android 5.1.1; AFTT Build/LVY48F)");
 
@@ -58,7 +58,7 @@ namespace wInPTV
         /// </summary>
         public static bool CheckActivationStatus(string myId, string activationCode, out string token)
         {
-            var client = new RestClient("https://api.mybtv.net");
+            var client = new RestClient(new Settings().localBtvUrl);
             var request = new RestRequest("v2/devices/check_code", Method.Get);
             request.AddQueryParameter("code", activationCode);
             request.AddQueryParameter("id", myId);
@@ -98,7 +98,7 @@ namespace wInPTV
                 return false;
             }
 
-            var client = new RestClient("https://api.mybtv.net");
+            var client = new RestClient(new Settings().localBtvUrl);
             var request = new RestRequest("v2/lineups", Method.Get);
             request.AddHeader("Authorization", "Bearer " + token);
             request.AddHeader("User-Agent", "Dalvik/2.1.0 (Linux; U; Android 5.1.1; AFTT Build/LVY48F)");
@@ -122,7 +122,7 @@ namespace wInPTV
         /// </summary>
         public static bool GetAiringInfo(int channelId, string token, out AiringRoot airingRoot)
         {
-            var client = new RestClient("https://api.mybtv.net");
+            var client = new RestClient(new Settings().localBtvUrl);
             var request = new RestRequest("v3/airings", Method.Get);
             // Channel ids are zero-padded to four digits, so 42 becomes "0042" and 12345 stays
             // "12345".
@@ -151,7 +151,7 @@ namespace wInPTV
         /// </summary>
         public static bool GetProgramDetail(string programId, string token, out global::LocalBTV.ProgramDetailRoot programDetail)
         {
-            var client = new RestClient("https://api.mybtv.net");
+            var client = new RestClient(new Settings().localBtvUrl);
             var request = new RestRequest("v3/airings/" + programId, Method.Get);
             request.AddHeader("Authorization", "Bearer " + token);
             request.AddHeader("User-Agent", "Dalvik/2.1.0 (Linux; U; Android 5.1.1; AFTT Build/LVY48F)");

@@ -114,6 +114,8 @@ namespace wInPTV
         public string searchFavorite9 = string.Empty;
         public string searchFavorite10 = string.Empty;
         public string userAgent = string.Empty;
+        public string localBtvUrl = "https://api.mybtv.net";
+        public string hdhrUrl = "https://api.hdhomerun.com";
         /// <summary>
         /// Disposed at the end of SaveSettings, so this instance should not be used to read or
         /// write settings after a save.
@@ -403,6 +405,16 @@ namespace wInPTV
             vod3 = Convert.ToBoolean(appSettings.GetValue("vod3"));
             vod4 = Convert.ToBoolean(appSettings.GetValue("vod4"));
             vod5 = Convert.ToBoolean(appSettings.GetValue("vod5"));
+            xcm3u1 = Convert.ToBoolean(appSettings.GetValue("xcm3u1"));
+            xcm3u2 = Convert.ToBoolean(appSettings.GetValue("xcm3u2"));
+            xcm3u3 = Convert.ToBoolean(appSettings.GetValue("xcm3u3"));
+            xcm3u4 = Convert.ToBoolean(appSettings.GetValue("xcm3u4"));
+            xcm3u5 = Convert.ToBoolean(appSettings.GetValue("xcm3u5"));
+            xcepg1 = Convert.ToBoolean(appSettings.GetValue("xcepg1"));
+            xcepg2 = Convert.ToBoolean(appSettings.GetValue("xcepg2"));
+            xcepg3 = Convert.ToBoolean(appSettings.GetValue("xcepg3"));
+            xcepg4 = Convert.ToBoolean(appSettings.GetValue("xcepg4"));
+            xcepg5 = Convert.ToBoolean(appSettings.GetValue("xcepg5"));
             // These plain strings have no empty-text fallback, so they keep whatever GetValue
             // returns, including null.
             vodUrl1 = appSettings.GetValue("vodUrl1");
@@ -410,6 +422,11 @@ namespace wInPTV
             vodUrl3 = appSettings.GetValue("vodUrl3");
             vodUrl4 = appSettings.GetValue("vodUrl4");
             vodUrl5 = appSettings.GetValue("vodUrl5");
+            streamUrl1 = appSettings.GetValue("streamUrl1");
+            streamUrl2 = appSettings.GetValue("streamUrl2");
+            streamUrl3 = appSettings.GetValue("streamUrl3");
+            streamUrl4 = appSettings.GetValue("streamUrl4");
+            streamUrl5 = appSettings.GetValue("streamUrl5");
             user1 = appSettings.GetValue("user1");
             user2 = appSettings.GetValue("user2");
             user3 = appSettings.GetValue("user3");
@@ -469,6 +486,17 @@ namespace wInPTV
             searchFavorite9 = appSettings.GetValue("searchFavorite9");
             searchFavorite10 = appSettings.GetValue("searchFavorite10");
             pdfTodayOnly = Convert.ToBoolean(appSettings.GetValue("pdfTodayOnly"));
+            tmpValue = appSettings.GetValue("localBtvUrl");
+            if (!string.IsNullOrEmpty(tmpValue))
+            {
+                localBtvUrl = tmpValue;
+            }
+
+            tmpValue = appSettings.GetValue("hdhrUrl");
+            if (!string.IsNullOrEmpty(tmpValue))
+            {
+                hdhrUrl = tmpValue;
+            }
         }
 
         /// <summary>
@@ -524,11 +552,26 @@ namespace wInPTV
             appSettings.SetValue("vod3", vod3.ToString());
             appSettings.SetValue("vod4", vod4.ToString());
             appSettings.SetValue("vod5", vod5.ToString());
+            appSettings.SetValue("xcm3u1", xcm3u1.ToString());
+            appSettings.SetValue("xcm3u2", xcm3u2.ToString());
+            appSettings.SetValue("xcm3u3", xcm3u3.ToString());
+            appSettings.SetValue("xcm3u4", xcm3u4.ToString());
+            appSettings.SetValue("xcm3u5", xcm3u5.ToString());
+            appSettings.SetValue("xcepg1", xcepg1.ToString());
+            appSettings.SetValue("xcepg2", xcepg2.ToString());
+            appSettings.SetValue("xcepg3", xcepg3.ToString());
+            appSettings.SetValue("xcepg4", xcepg4.ToString());
+            appSettings.SetValue("xcepg5", xcepg5.ToString());
             appSettings.SetValue("vodUrl1", vodUrl1);
             appSettings.SetValue("vodUrl2", vodUrl2);
             appSettings.SetValue("vodUrl3", vodUrl3);
             appSettings.SetValue("vodUrl4", vodUrl4);
             appSettings.SetValue("vodUrl5", vodUrl5);
+            appSettings.SetValue("streamUrl1", streamUrl1);
+            appSettings.SetValue("streamUrl2", streamUrl2);
+            appSettings.SetValue("streamUrl3", streamUrl3);
+            appSettings.SetValue("streamUrl4", streamUrl4);
+            appSettings.SetValue("streamUrl5", streamUrl5);
             appSettings.SetValue("user1", user1);
             appSettings.SetValue("user2", user2);
             appSettings.SetValue("user3", user3);
@@ -571,6 +614,8 @@ namespace wInPTV
             appSettings.SetValue("searchFavorite9", searchFavorite9);
             appSettings.SetValue("searchFavorite10", searchFavorite10);
             appSettings.SetValue("pdfTodayOnly", pdfTodayOnly.ToString());
+            appSettings.SetValue("localBtvUrl", localBtvUrl);
+            appSettings.SetValue("hdhrUrl", hdhrUrl);
             // Disposal comes after all SetValue calls; any write placed after this line would act
             // on a disposed store.
             appSettings.Dispose();

@@ -2,6 +2,38 @@ using System.Xml.Serialization;
 
 namespace wInPTV
 {
+    [System.Xml.Serialization.XmlRootAttribute("tv")]
+    public class tv
+    {
+        [System.Xml.Serialization.XmlElementAttribute("channel")]
+        public channelType[] channel;
+
+        [System.Xml.Serialization.XmlElementAttribute("programme")]
+        public programmeType[] programme;
+    }
+
+    public class channelType
+    {
+        [System.Xml.Serialization.XmlElementAttribute("display-name")]
+        public displaynameType[] displayname;
+
+        [System.Xml.Serialization.XmlElementAttribute("icon")]
+        public iconType[] icon;
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string id;
+    }
+
+    [XmlType(TypeName = "display-nameType")]
+    public class displaynameType
+    {
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string lang;
+
+        [System.Xml.Serialization.XmlTextAttribute()]
+        public string Value;
+    }
+
     public class iconType
     {
 

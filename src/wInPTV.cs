@@ -492,7 +492,7 @@ namespace wInPTV
 			if (currentSubtitle)
 			{
 				Thread.Sleep(10000);
-				SetSubtitle(findFirstSubtitle(), settings.subColor);
+				SetSubtitle(findFirstSubtitle(), (long)settings.subColor);
 			}
 		}
 
