@@ -1,4 +1,4 @@
-// Temporary compile skeleton; replaced by the real classes of issue 7.
+// Temporary compile skeleton; replaced by the real classes of issue 7 (guide part).
 using System.Collections.Generic;
 using System.Windows.Forms;
 namespace wInPTV
@@ -17,8 +17,4 @@ namespace wInPTV
         public static List<searchResult> SearchEPG(string text, bool noOld, bool onlyToday, bool ignore247) => new List<searchResult>();
     }
     public class TimeOffset : Form { public void GetOffset(m3uTreeElements e) {} public void SaveOffsets() {} }
-    public class FindChannelDialog : Form { public FindChannelDialog(Form f) {} }
-    public class CheckAccounts { public void CheckAllAccounts() {} }
-    public class SplashScreen : Form {}
-    public class AboutBox : Form {}
 }
