@@ -1,8 +1,0 @@
-// Temporary compile placeholder for the iText stand-in (being written in stubs/iText.cs). Delete when merged.
-namespace iText.Kernel.Font { public class PdfFont {} public static class PdfFontFactory { public static PdfFont CreateFont(string n) => null; } }
-namespace iText.Kernel.Pdf { public class PdfWriter { public PdfWriter(string p) {} } public class PdfDocument { public PdfDocument(PdfWriter w) {} public void AddEventHandler(string t, object h) {} } public static class PdfDocumentEvent { public const string START_PAGE = "s"; public const string END_PAGE = "e"; } }
-namespace iText.Layout.Properties { public enum TextAlignment { LEFT, CENTER, RIGHT } }
-namespace iText.Layout.Element { public class Paragraph { public Paragraph(string s) {} public Paragraph SetTextAlignment(iText.Layout.Properties.TextAlignment a) => this; public Paragraph SetFontSize(float f) => this; public Paragraph SetUnderline() => this; public Paragraph SetFont(iText.Kernel.Font.PdfFont f) => this; }
- public class Table { public Table(float[] w) {} public Table AddCell(Cell c) => this; } public class Cell { public Cell SetPadding(float p) => this; public Cell SetTextAlignment(iText.Layout.Properties.TextAlignment a) => this; public Cell Add(Paragraph p) => this; } }
-namespace iText.Layout { public class Document { public Document(iText.Kernel.Pdf.PdfDocument d) {} public Document Add(object o) => this; public void Close() {} } }
-namespace wInPTV { public class iTextHeaderFooterEventHandler { public class PageBorderEventHandler {} public class TextFooterEventHandler { public TextFooterEventHandler(iText.Layout.Document d, string t) {} } } }
