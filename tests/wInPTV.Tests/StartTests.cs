@@ -1,7 +1,11 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -19,6 +23,45 @@ namespace wInPTV.Tests
             Directory.CreateDirectory(Path.Combine(home, "wInPTV"));
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", home);
             return Path.Combine(home, "wInPTV");
+        }
+
+        /// <summary>
+        /// A new data folder whose settings file holds the given keys and values.
+        /// </summary>
+        public static string NewDataFolder(params string[] keysAndValues)
+        {
+            string folder = NewDataFolder();
+            XElement settings = new XElement("settings");
+            for (int i = 0; i < keysAndValues.Length; i += 2)
+            {
+                settings.Add(new XElement("setting", new XAttribute("key", keysAndValues[i]), keysAndValues[i + 1]));
+            }
+            settings.Save(Path.Combine(folder, "appsettings.xml"));
+            return folder;
+        }
+
+        /// <summary>
+        /// The stand-in server on a free port, serving the README's example data.
+        /// </summary>
+        public static StandInServer.StandInServer StartServer()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "stubs", "StandInServer", "example.json")))
+            {
+                dir = Path.GetDirectoryName(dir);
+            }
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            StandInServer.StandInServer server = new StandInServer.StandInServer(port, Path.Combine(dir, "stubs", "StandInServer", "example.json"));
+            server.Start();
+            return server;
+        }
+
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
 
         [Fact]
