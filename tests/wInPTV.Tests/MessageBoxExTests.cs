@@ -1,7 +1,7 @@
 using System.Diagnostics;
-using System.Linq;
 using System.Windows.Forms;
 using Xunit;
+using static wInPTV.Tests.StartTests;
 
 namespace wInPTV.Tests
 {
@@ -20,20 +20,10 @@ namespace wInPTV.Tests
         [Fact]
         public void PressedButtonsResultComesBack()
         {
-            Timer press = new Timer { Interval = 300 };
-            press.Tick += delegate
+            using (Answer("wInPTV Press"))
             {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "wInPTV Press");
-                if (box != null)
-                {
-                    press.Stop();
-                    ((Button)box.AcceptButton).PerformClick();
-                }
-            };
-            press.Start();
-            DialogResult result = MessageBoxEx.Show("Press Yes", "wInPTV Press", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, 10000);
-            press.Dispose();
-            Assert.Equal(DialogResult.Yes, result);
+                Assert.Equal(DialogResult.Yes, MessageBoxEx.Show("Press Yes", "wInPTV Press", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.DefaultDesktopOnly, 10000));
+            }
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -57,6 +58,44 @@ namespace wInPTV.Tests
             StandInServer.StandInServer server = new StandInServer.StandInServer(port, Path.Combine(dir, "stubs", "StandInServer", "example.json"));
             server.Start();
             return server;
+        }
+
+        /// <summary>
+        /// Shows the main window as Program.Main does; the auto-refresh prompt at start is answered
+        /// Yes, so the active providers load.
+        /// </summary>
+        public static wInPTV ShowMain()
+        {
+            wInPTV main = new wInPTV();
+            using (Timer answer = Answer("wInPTV Auto Refresh"))
+            {
+                main.Show();
+            }
+            return main;
+        }
+
+        /// <summary>
+        /// Presses the Yes (or OK) button of the next message box with this caption.
+        /// </summary>
+        public static Timer Answer(string caption)
+        {
+            Timer answer = new Timer { Interval = 200 };
+            answer.Tick += delegate
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == caption);
+                if (box != null)
+                {
+                    answer.Stop();
+                    Buttons(box).First(b => b.DialogResult == DialogResult.Yes || b.DialogResult == DialogResult.OK).PerformClick();
+                }
+            };
+            answer.Start();
+            return answer;
+        }
+
+        private static IEnumerable<Button> Buttons(Control control)
+        {
+            return control.Controls.OfType<Button>().Concat(control.Controls.Cast<Control>().SelectMany(Buttons));
         }
 
         public static T Field<T>(object owner, string name)
