@@ -1,30 +1,22 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
+using static wInPTV.Tests.StartTests;
 
 namespace wInPTV.Tests
 {
-    [Collection("XDG_DATA_HOME")]
     public class AccountTests
     {
         [Fact]
         public void AccountExpiringInTwoDaysWarnsAndIsCheckedOnceADay()
         {
-            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            Directory.CreateDirectory(dir);
-            Environment.SetEnvironmentVariable("XDG_DATA_HOME", dir);
-
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
+            int port = FreePort();
+            NewDataFolder("checkSubs", "True", "name1", "XC", "active1", "True", "xcm3u1", "True", "vodUrl1", "http://127.0.0.1:" + port, "user1", "u", "pass1", "p");
             HttpListener server = new HttpListener();
             server.Prefixes.Add("http://127.0.0.1:" + port + "/");
             server.Start();
@@ -41,16 +33,6 @@ namespace wInPTV.Tests
                     context.Response.Close();
                 }
             });
-
-            Settings settings = new Settings();
-            settings.checkSubs = true;
-            settings.name1 = "XC";
-            settings.active1 = true;
-            settings.xcm3u1 = true;
-            settings.vodUrl1 = "http://127.0.0.1:" + port;
-            settings.user1 = "u";
-            settings.pass1 = "p";
-            settings.SaveSettings();
 
             // The warning box runs its own message loop, where this timer reads and closes it.
             string warning = null;

@@ -51,13 +51,18 @@ namespace wInPTV.Tests
             {
                 dir = Path.GetDirectoryName(dir);
             }
+            StandInServer.StandInServer server = new StandInServer.StandInServer(FreePort(), Path.Combine(dir, "stubs", "StandInServer", "example.json"));
+            server.Start();
+            return server;
+        }
+
+        public static int FreePort()
+        {
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
-            StandInServer.StandInServer server = new StandInServer.StandInServer(port, Path.Combine(dir, "stubs", "StandInServer", "example.json"));
-            server.Start();
-            return server;
+            return port;
         }
 
         /// <summary>
