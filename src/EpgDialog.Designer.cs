@@ -30,6 +30,7 @@ namespace wInPTV
             this.removeFavoriteToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripSeparator();
             this.recordToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.timeOffsetToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.rtxTitle = new System.Windows.Forms.RichTextBox();
             this.ctxGuide = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.remindMeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -130,7 +131,8 @@ namespace wInPTV
             this.addFavoriteToolStripMenuItem,
             this.removeFavoriteToolStripMenuItem,
             this.toolStripMenuItem1,
-            this.recordToolStripMenuItem});
+            this.recordToolStripMenuItem,
+            this.timeOffsetToolStripMenuItem});
             this.ctxChannel.Name = "ctxChannel";
             this.ctxChannel.Size = new System.Drawing.Size(189, 82);
             // 
@@ -159,6 +161,13 @@ namespace wInPTV
             this.recordToolStripMenuItem.Size = new System.Drawing.Size(188, 24);
             this.recordToolStripMenuItem.Text = "Record";
             this.recordToolStripMenuItem.Click += new System.EventHandler(this.recordToolStripMenuItem_Click);
+            // 
+            // timeOffsetToolStripMenuItem
+            // 
+            this.timeOffsetToolStripMenuItem.Name = "timeOffsetToolStripMenuItem";
+            this.timeOffsetToolStripMenuItem.Size = new System.Drawing.Size(188, 24);
+            this.timeOffsetToolStripMenuItem.Text = "Time Offset";
+            this.timeOffsetToolStripMenuItem.Click += new System.EventHandler(this.timeOffsetToolStripMenuItem_Click);
             // 
             // rtxTitle
             // 
@@ -304,6 +313,7 @@ namespace wInPTV
         private System.Windows.Forms.ToolStripMenuItem removeFavoriteToolStripMenuItem;
         private System.Windows.Forms.RichTextBox rtxTitle;
         private System.Windows.Forms.ToolStripMenuItem recordToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem timeOffsetToolStripMenuItem;
         private System.Windows.Forms.ContextMenuStrip ctxGuide;
         private System.Windows.Forms.ToolStripMenuItem remindMeToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem removeReminderToolStripMenuItem;
