@@ -3,10 +3,10 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
+using static wInPTV.Tests.StartTests;
 
 namespace wInPTV.Tests
 {
-    [Collection("XDG_DATA_HOME")]
     public class EpgTests
     {
         // Whole minutes, so times survive the short time strings of the results.
@@ -24,20 +24,13 @@ namespace wInPTV.Tests
         /// </summary>
         private static void LoadSlot1(params string[] programmes)
         {
-            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            Directory.CreateDirectory(dir);
-            Environment.SetEnvironmentVariable("XDG_DATA_HOME", dir);
+            string dir = NewDataFolder();
             File.WriteAllText(Path.Combine(dir, "list.m3u"), "#EXTM3U\n"
                 + "#EXTINF:-1 tvg-id=\"ch1\" tvg-name=\"Channel One\" tvg-logo=\"\" group-title=\"News\",Channel One\nfile:///one\n"
                 + "#EXTINF:-1 tvg-id=\" CH2 \" tvg-name=\"Movie Max\" tvg-logo=\"\" group-title=\"Movies\",Movie Max\nfile:///two\n"
                 + "#EXTINF:-1 tvg-id=\"ch3\" tvg-name=\"247 Sitcoms\" tvg-logo=\"\" group-title=\"Movies\",247 Sitcoms\nfile:///three\n");
             File.WriteAllText(Path.Combine(dir, "guide.xml"), "<?xml version=\"1.0\"?>\n<!DOCTYPE tv SYSTEM \"xmltv.dtd\">\n<tv>" + string.Concat(programmes) + "</tv>");
-            Settings settings = new Settings();
-            settings.name1 = "Test";
-            settings.connection1 = Path.Combine(dir, "list.m3u");
-            settings.epg1 = Path.Combine(dir, "guide.xml");
-            settings.active1 = true;
-            settings.SaveSettings();
+            NewDataFolder("name1", "Test", "connection1", Path.Combine(dir, "list.m3u"), "epg1", Path.Combine(dir, "guide.xml"), "active1", "True");
             Assert.True(ChannelList.loadChannelList1());
             Epg.LoadEPG1();
         }
