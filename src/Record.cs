@@ -14,7 +14,7 @@ namespace wInPTV
     {
         static LibVLC recordLibvlc = new LibVLC();
         static MediaPlayer recordMediaPlayer = null;
-        static string appDataDir = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\wInPTV";
+        static string appDataDir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "wInPTV");
 
         /// <summary>
         /// Returns false when a recording is already running or setting it up throws; the caller

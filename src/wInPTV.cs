@@ -200,7 +200,7 @@ namespace wInPTV
 			Text = $"{Application.ProductName} {Application.ProductVersion}";
 			// Snapshots and the temporary probe file are written here, so the folder is created up
 			// front.
-			appDataDir = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\wInPTV";
+			appDataDir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "wInPTV");
 			if (!Directory.Exists(appDataDir))
 			{
 				Directory.CreateDirectory(appDataDir);
@@ -921,7 +921,7 @@ namespace wInPTV
 			{
 				str = CleanFileName(currentlyPlaying.name);
 			}
-			string text = Path.Combine(appDataDir + "\\wInPTVSnapshot_" + str + "_" + GetTimestamp(DateTime.Now) + ".png");
+			string text = Path.Combine(appDataDir, "wInPTVSnapshot_" + str + "_" + GetTimestamp(DateTime.Now) + ".png");
 			bool flag = false;
 			// Playback is paused for the capture and resumed by a second Pause call, because Pause
 			// toggles.
