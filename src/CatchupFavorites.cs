@@ -129,8 +129,8 @@ namespace wInPTV
                     writer.WriteElementString("Name", favChannelEntry.M3uTE.name);
                     writer.WriteElementString("Group", favChannelEntry.M3uTE.groupName);
                     writer.WriteElementString("Provider", favChannelEntry.M3uTE.providerName);
-                    writer.WriteElementString("CUID", favChannelEntry.M3uTE.cuid);
                     writer.WriteElementString("CatchupDays", favChannelEntry.CatchupDays.ToString());
+                    writer.WriteElementString("CUID", favChannelEntry.M3uTE.cuid);
                     writer.WriteEndElement();
                 }
 
