@@ -57,10 +57,11 @@ namespace System.Windows.Forms
                 box.Controls.Add(layout);
 
                 timer.Interval = (int)Math.Max(1, Math.Min(timeoutMs, int.MaxValue));
+                // The timer keeps running until the box is gone: a box with another modal box
+                // open above it may not close at the first tick.
                 timer.Tick += delegate
                 {
                     timedOut = true;
-                    timer.Stop();
                     box.Close();
                 };
                 timer.Start();
