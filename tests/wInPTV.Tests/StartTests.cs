@@ -42,16 +42,24 @@ namespace wInPTV.Tests
         }
 
         /// <summary>
+        /// A file of this repository, by its path from the repository's root.
+        /// </summary>
+        public static string RepoFile(string path)
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, path)))
+            {
+                dir = Path.GetDirectoryName(dir);
+            }
+            return Path.Combine(dir, path);
+        }
+
+        /// <summary>
         /// The stand-in server on a free port, serving the README's example data.
         /// </summary>
         public static StandInServer.StandInServer StartServer()
         {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "stubs", "StandInServer", "example.json")))
-            {
-                dir = Path.GetDirectoryName(dir);
-            }
-            StandInServer.StandInServer server = new StandInServer.StandInServer(FreePort(), Path.Combine(dir, "stubs", "StandInServer", "example.json"));
+            StandInServer.StandInServer server = new StandInServer.StandInServer(FreePort(), RepoFile("stubs/StandInServer/example.json"));
             server.Start();
             return server;
         }
