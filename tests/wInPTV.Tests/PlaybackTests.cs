@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using Xunit;
 using static wInPTV.Tests.StartTests;
 
@@ -38,6 +39,43 @@ namespace wInPTV.Tests
             Assert.Empty(Reminders.stopRecordReminderList);
             Assert.True(Record.RecordChannel(link, "Again"));
             Record.StopRecording();
+        }
+
+        [Fact]
+        public void PlayStreamPlaysAUrlThenSnapshotAndCastWork()
+        {
+            using (StandInServer.StandInServer server = StartServer())
+            {
+                NewDataFolder("connection1", "unused", "autoRefresh", "True");
+                using (wInPTV main = ShowMain())
+                using (PlayStreamDialog dialog = new PlayStreamDialog(main))
+                {
+                    dialog.Show();
+                    Field<TextBox>(dialog, "txtUrl").Text = "not a url";
+                    using (Answer("wInPTV Play Stream"))
+                    {
+                        Field<Button>(dialog, "btnPlay").PerformClick();
+                    }
+                    Assert.Null(main.mediaPlayer.Media);
+
+                    Field<TextBox>(dialog, "txtUrl").Text = server.BaseUrl + "/movie/demo/demo/201.mp4";
+                    Field<Button>(dialog, "btnPlay").PerformClick();
+                    for (int i = 0; i < 100 && main.mediaPlayer.Time < 1000; i++)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(100);
+                    }
+                    Assert.True(main.mediaPlayer.IsPlaying);
+
+                    Field<ToolStripMenuItem>(main, "takeSnapshotToolStripMenuItem").PerformClick();
+                    Assert.Matches(@"^wInPTVSnapshot_Unknown_\d{14}\.png$", Path.GetFileName(Assert.Single(Directory.GetFiles(main.appDataDir, "*.png"))));
+
+                    // No renderer can be found here, so casting stays off.
+                    Field<ToolStripMenuItem>(main, "toggleCastToolStripMenuItem").PerformClick();
+                    Assert.Empty(Chromecast.rendererList);
+                    Assert.False(Field<bool>(main, "castStatus"));
+                }
+            }
         }
     }
 }

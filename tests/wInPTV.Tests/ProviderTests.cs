@@ -1,4 +1,7 @@
+using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 using static wInPTV.Tests.StartTests;
@@ -49,6 +52,24 @@ namespace wInPTV.Tests
                 Assert.Equal(new[] { "Colour Bars: The Movie", "Pixel Run" }, movies.Items.Cast<ListViewItem>().Select(i => i.Text));
                 Assert.StartsWith("Colour Bars: The Movie  Action  MPAA: PG-13  Rating: 7.4", Field<RichTextBox>(dialog, "rtxTitle").Text);
                 Assert.Contains("Director: A. Director", Field<RichTextBox>(dialog, "rtxtDescription").Text);
+
+                // Download saves the movie into the data folder.
+                string folder = (string)typeof(VideoOnDemandMoviesDialog).GetField("appDataDir", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                Directory.CreateDirectory(folder);
+                using (Answer("wInPTV On-Demand Download"))
+                {
+                    typeof(VideoOnDemandMoviesDialog).GetMethod("downloadToolStripMenuItem_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { null, null });
+                }
+                long size = new FileInfo(RepoFile("stubs/StandInServer/sample.mp4")).Length;
+                using (Answer("wInPTV On-Demand Download"))
+                {
+                    for (int i = 0; i < 100 && !Directory.GetFiles(folder, "Colour Bars*.mp4").Any(f => new FileInfo(f).Length == size); i++)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(100);
+                    }
+                }
+                Assert.Contains(Directory.GetFiles(folder, "Colour Bars*.mp4"), f => new FileInfo(f).Length == size);
             }
         }
 

@@ -95,11 +95,12 @@ namespace wInPTV.Tests
             Timer answer = new Timer { Interval = 200 };
             answer.Tick += delegate
             {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == caption);
-                if (box != null)
+                Button yes = Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Text == caption).SelectMany(Buttons)
+                    .FirstOrDefault(b => b.DialogResult == DialogResult.Yes || b.DialogResult == DialogResult.OK);
+                if (yes != null)
                 {
                     answer.Stop();
-                    Buttons(box).First(b => b.DialogResult == DialogResult.Yes || b.DialogResult == DialogResult.OK).PerformClick();
+                    yes.PerformClick();
                 }
             };
             answer.Start();
