@@ -146,8 +146,7 @@ namespace wInPTV
 
             m3uTreeElements channel = (m3uTreeElements)node.Tag;
             string linktoPlay = string.Empty;
-            // The resolved link is written back onto the element stored in the node's Tag. Later
-            // Record actions on this node therefore use the link from the last double-click.
+            // The resolved link is written back onto the element stored in the node's Tag.
             string link = mainForm.GetLink(channel.name, channel.groupName, channel.providerName, channel.cuid, ref linktoPlay);
             channel.link = link;
             mainForm.PlayChannel(channel);
@@ -195,6 +194,10 @@ namespace wInPTV
         private void recordToolStripMenuItem_Click(object sender, EventArgs e)
         {
             m3uTreeElements channel = (m3uTreeElements)tvChannels.SelectedNode.Tag;
+            // The link is looked up again as on a double-click: favourites are loaded at start,
+            // before any playlist, so their own link may be empty.
+            string linktoRecord = string.Empty;
+            channel.link = mainForm.GetLink(channel.name, channel.groupName, channel.providerName, channel.cuid, ref linktoRecord);
             ManualRecord recordDlg = new ManualRecord();
             DialogResult result = recordDlg.ShowDialog();
             if (result == DialogResult.OK)

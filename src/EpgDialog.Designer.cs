@@ -235,6 +235,7 @@ namespace wInPTV
             this.picLogo.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             this.picLogo.TabIndex = 7;
             this.picLogo.TabStop = false;
+            this.picLogo.LoadCompleted += new System.ComponentModel.AsyncCompletedEventHandler(this.picLogo_LoadCompleted);
             // 
             // btnClose
             // 

@@ -26,6 +26,7 @@ namespace wInPTV
         private System.Drawing.Color documentaryColor;
         private System.Drawing.Color talkColor;
         private string currentLogo = string.Empty;
+        private bool logoLoading;
         private int startOffset;
         private int stopOffset;
         private static readonly string pdfFileName = @"\wInPTVEpgListing $.pdf";
@@ -438,8 +439,13 @@ namespace wInPTV
                     // programmes of one channel doesn't reload it.
                     if (!currentLogo.Equals(prog.icon[0].src))
                     {
-                        picLogo.LoadAsync(prog.icon[0].src);
                         currentLogo = prog.icon[0].src;
+                        // One logo loads at a time; picLogo_LoadCompleted then loads the newest.
+                        if (!logoLoading)
+                        {
+                            logoLoading = true;
+                            picLogo.LoadAsync(currentLogo);
+                        }
                     }
                 }
                 else if (prog.icon == null || prog.icon.Length == 0 || string.IsNullOrEmpty(prog.icon[0].src))
@@ -455,14 +461,37 @@ namespace wInPTV
                 {
                     if (!currentLogo.Equals(selectedChannel.iconLink))
                     {
-                        picLogo.LoadAsync(this.selectedChannel.iconLink);
                         currentLogo = this.selectedChannel.iconLink;
+                        // One logo loads at a time; picLogo_LoadCompleted then loads the newest.
+                        if (!logoLoading)
+                        {
+                            logoLoading = true;
+                            picLogo.LoadAsync(currentLogo);
+                        }
                     }
                 }
                 else if (this.selectedChannel.iconLink == null)
                 {
                     picLogo.Image = null;
                     picLogo.Invalidate();
+                }
+            }
+        }
+
+        private void picLogo_LoadCompleted(object sender, System.ComponentModel.AsyncCompletedEventArgs e)
+        {
+            logoLoading = false;
+            // The channel or programme changed while the logo loaded: show the one wanted now.
+            if (!currentLogo.Equals(picLogo.ImageLocation))
+            {
+                if (currentLogo.Length == 0)
+                {
+                    picLogo.Image = null;
+                }
+                else
+                {
+                    logoLoading = true;
+                    picLogo.LoadAsync(currentLogo);
                 }
             }
         }

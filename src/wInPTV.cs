@@ -181,17 +181,8 @@ namespace wInPTV
 			Splash.Owner = this;
 			Splash.Show();
 			settings = new Settings();
-			// The user agent option is added only when one is configured. The overlay text is
-			// green (65280 is 0x00FF00) at opacity 128 of 255, about half.
-			if (string.IsNullOrEmpty(settings.userAgent))
-			{
-				libVLC = new LibVLC("--freetype-color=65280", "--freetype-opacity=128");
-			}
-			else
-			{
-				// The configured user agent is wrapped in single quotes inside the option value.
-				libVLC = new LibVLC("--freetype-color=65280", "--freetype-opacity=128", $"--http-user-agent='{settings.userAgent}'");
-			}
+			// The overlay text is green (65280 is 0x00FF00) at opacity 128 of 255, about half.
+			libVLC = new LibVLC("--freetype-color=65280", "--freetype-opacity=128");
 			// This second instance, without the overlay or user-agent options, backs the probe
 			// player in getStreamInfo, so probing never touches the main player.
 			fpsLibvlc = new LibVLC();
@@ -455,6 +446,11 @@ namespace wInPTV
 				text = text.Replace("https", "http").Replace("HTTPS", "http");
 			}
 			Media media = new Media(libVLC, text, FromType.FromLocation);
+			// LibVLC takes the user agent as a media option; its SetUserAgent would append its version.
+			if (!string.IsNullOrEmpty(settings.userAgent))
+			{
+				media.AddOption(":http-user-agent=" + settings.userAgent);
+			}
 			this.SafeInvoke(delegate
 			{
 				mediaPlayer.Play(media);
@@ -553,6 +549,11 @@ namespace wInPTV
 				link = link.Replace("https", "http").Replace("HTTPS", "http");
 			}
 			Media media = new Media(libVLC, link, FromType.FromLocation);
+			// LibVLC takes the user agent as a media option; its SetUserAgent would append its version.
+			if (!string.IsNullOrEmpty(settings.userAgent))
+			{
+				media.AddOption(":http-user-agent=" + settings.userAgent);
+			}
 			this.SafeInvoke(delegate
 			{
 				mediaPlayer.Play(media);
@@ -986,7 +987,13 @@ namespace wInPTV
 
 		private void openStorageToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			string fileName = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\wInPTV";
+			string fileName = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "wInPTV");
+			// Mono cannot open a folder through the shell, so on Linux the desktop's opener is asked.
+			if (Environment.OSVersion.Platform == PlatformID.Unix)
+			{
+				Process.Start("xdg-open", "\"" + fileName + "\"");
+				return;
+			}
 			Process.Start(new ProcessStartInfo
 			{
 				FileName = fileName,

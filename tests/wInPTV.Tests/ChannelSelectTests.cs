@@ -1,6 +1,8 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 using static wInPTV.Tests.StartTests;
@@ -40,6 +42,53 @@ namespace wInPTV.Tests
 
                 Favorites.LoadFavorites();
                 Assert.Equal("http://127.0.0.1:1/two.ts", Favorites.favoritesList.Single().link);
+            }
+        }
+
+        /// <summary>
+        /// Favourites are loaded at start, before any playlist, so Record looks the link up again.
+        /// </summary>
+        [Fact]
+        public void RecordOnAFavouriteLoadedAtStartRecordsItsChannel()
+        {
+            string folder = NewDataFolder();
+            File.WriteAllText(Path.Combine(folder, "list.m3u"), "#EXTM3U\n#EXTINF:-1 tvg-id=\"one.id\" tvg-name=\"Channel One\" tvg-logo=\"\" group-title=\"News\",Channel One\n"
+                + new Uri(RepoFile("stubs/StandInServer/sample.mp4")).AbsoluteUri + "\n");
+            string data = NewDataFolder("name1", "Test", "connection1", Path.Combine(folder, "list.m3u"), "active1", "True");
+            File.WriteAllText(Path.Combine(data, "wInPTVFavorites.xml"), "<Favorites><Favorite><Name>Channel One</Name><Group>News</Group><Provider>Test</Provider><CUID /></Favorite></Favorites>");
+            string recordings = (string)typeof(Record).GetField("appDataDir", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            Directory.CreateDirectory(recordings);
+            using (wInPTV main = new wInPTV())
+            {
+                Assert.True(main.LoadChannelList1());
+                ChannelSelectDialog dialog = new ChannelSelectDialog(main);
+                dialog.Show();
+                TreeView tree = Field<TreeView>(dialog, "tvChannels");
+                tree.SelectedNode = tree.Nodes[0].Nodes[0];
+                System.Windows.Forms.Timer record = new System.Windows.Forms.Timer { Interval = 200 };
+                record.Tick += delegate
+                {
+                    ManualRecord recordDlg = Application.OpenForms.OfType<ManualRecord>().FirstOrDefault();
+                    if (recordDlg != null)
+                    {
+                        record.Stop();
+                        Field<Button>(recordDlg, "btnOk").PerformClick();
+                    }
+                };
+                record.Start();
+                using (record)
+                using (Answer("wInPTV"))
+                {
+                    typeof(ChannelSelectDialog).GetMethod("recordToolStripMenuItem_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { null, null });
+                }
+                string[] files = new string[0];
+                for (int i = 0; i < 50 && files.Length == 0; i++)
+                {
+                    Thread.Sleep(100);
+                    files = Directory.GetFiles(recordings, "Channel One_*.mp4");
+                }
+                Record.StopRecording();
+                Assert.Matches(@"^Channel One_\d{14}\.mp4$", Path.GetFileName(Assert.Single(files)));
             }
         }
     }

@@ -1,9 +1,13 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
+using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using UglyToad.PdfPig;
 using Xunit;
@@ -112,6 +116,74 @@ namespace wInPTV.Tests
                     Field<Button>(search, "btnSearch").PerformClick();
                 }
                 Assert.Empty(results.Items);
+            }
+        }
+    
+
+        /// <summary>
+        /// Playlist logos from a host that answers after a second: the channel changes while a
+        /// logo loads, and the last chosen channel's logo, or none, is shown.
+        /// </summary>
+        [Fact]
+        public void EpgShowsTheLastChosenChannelsLogoWhileLogosLoadSlowly()
+        {
+            string folder = NewDataFolder(), host = "http://127.0.0.1:" + FreePort() + "/";
+            StringBuilder m3u = new StringBuilder("#EXTM3U\n"), guide = new StringBuilder("<tv>");
+            foreach (string colour in new[] { "Red", "Blue", "NoLogo" })
+            {
+                m3u.Append("#EXTINF:-1 tvg-id=\"" + colour + "\" tvg-name=\"" + colour + "\" tvg-logo=\"" + (colour == "NoLogo" ? string.Empty : host + colour) + "\" group-title=\"Logos\"," + colour + "\nhttp://127.0.0.1:1/" + colour + "\n");
+                guide.Append("<channel id=\"" + colour + "\"><display-name>" + colour + "</display-name></channel><programme start=\"" + DateTime.UtcNow.AddMinutes(-1).ToString("yyyyMMddHHmmss") + " +0000\" stop=\"" + DateTime.UtcNow.AddHours(1).ToString("yyyyMMddHHmmss")
+                    + " +0000\" channel=\"" + colour + "\"><title>" + colour + " Show</title></programme>");
+            }
+            File.WriteAllText(Path.Combine(folder, "list.m3u"), m3u.ToString());
+            File.WriteAllText(Path.Combine(folder, "guide.xml"), guide.Append("</tv>").ToString());
+            NewDataFolder("name1", "Test", "connection1", Path.Combine(folder, "list.m3u"), "epg1", Path.Combine(folder, "guide.xml"), "active1", "True", "autoRefresh", "True", "useM3uLogos", "True");
+            using (HttpListener logos = new HttpListener())
+            using (wInPTV main = ShowMain())
+            using (EpgDialog epg = new EpgDialog(main))
+            {
+                logos.Prefixes.Add(host);
+                logos.Start();
+                Task.Run(() =>
+                {
+                    while (logos.IsListening)
+                    {
+                        HttpListenerContext request = logos.GetContext();
+                        Task.Run(() =>
+                        {
+                            Thread.Sleep(1000);
+                            using (System.Drawing.Bitmap logo = new System.Drawing.Bitmap(4, 4))
+                            using (MemoryStream png = new MemoryStream())
+                            {
+                                System.Drawing.Graphics.FromImage(logo).Clear(Color(request.Request.Url.AbsolutePath.Trim('/')));
+                                logo.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+                                request.Response.OutputStream.Write(png.ToArray(), 0, (int)png.Length);
+                            }
+                            request.Response.Close();
+                        });
+                    }
+                });
+                epg.Show();
+                TreeView channels = Field<TreeView>(epg, "tvChannels");
+                PictureBox picLogo = Field<PictureBox>(epg, "picLogo");
+                TreeNodeCollection group = channels.Nodes[1].Nodes[0].Nodes;
+                Func<System.Drawing.Color?> shown = () =>
+                {
+                    Stopwatch wait = Stopwatch.StartNew();
+                    while (wait.ElapsedMilliseconds < 4000)
+                    {
+                        Application.DoEvents();
+                    }
+                    return (picLogo.Image as System.Drawing.Bitmap)?.GetPixel(1, 1);
+                };
+
+                channels.SelectedNode = group[0];
+                channels.SelectedNode = group[1];
+                Assert.Equal(Color("Blue").ToArgb(), shown()?.ToArgb());
+
+                channels.SelectedNode = group[0];
+                channels.SelectedNode = group[2];
+                Assert.Null(shown());
             }
         }
     }

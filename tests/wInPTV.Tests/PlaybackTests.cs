@@ -1,6 +1,8 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -75,6 +77,53 @@ namespace wInPTV.Tests
                     Assert.Empty(Chromecast.rendererList);
                     Assert.False(Field<bool>(main, "castStatus"));
                 }
+            }
+        }
+
+        [Fact]
+        public void PlayerSendsTheSavedUserAgentAsItIs()
+        {
+            NewDataFolder("connection1", "unused", "autoRefresh", "True", "userAgent", "wInPTV-Test/1.0");
+            string url = "http://127.0.0.1:" + FreePort() + "/";
+            using (HttpListener provider = new HttpListener())
+            using (wInPTV main = ShowMain())
+            {
+                provider.Prefixes.Add(url);
+                provider.Start();
+                var request = provider.GetContextAsync();
+                main.PlayUri(url + "live.ts");
+                Assert.True(request.Wait(10000));
+                Assert.Equal("wInPTV-Test/1.0", request.Result.Request.UserAgent);
+                request.Result.Response.Close();
+                main.mediaPlayer.Stop();
+            }
+        }
+
+        [Fact]
+        public void OpenStorageHandsTheDataFolderToTheSystemsOpener()
+        {
+            string folder = NewDataFolder("connection1", "unused");
+            string bin = Path.Combine(Path.GetDirectoryName(folder), "bin"), opened = Path.Combine(bin, "opened");
+            Directory.CreateDirectory(bin);
+            File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" > \"" + opened + "\"\n");
+            Process.Start("chmod", "+x " + Path.Combine(bin, "xdg-open")).WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+            try
+            {
+                using (wInPTV main = new wInPTV())
+                {
+                    Field<ToolStripMenuItem>(main, "openStorageToolStripMenuItem").PerformClick();
+                }
+                for (int i = 0; i < 50 && !File.Exists(opened); i++)
+                {
+                    Thread.Sleep(100);
+                }
+                Assert.Equal(folder, File.ReadAllText(opened).Trim());
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
             }
         }
     }
