@@ -88,6 +88,7 @@ namespace wInPTV.Tests
                     files = Directory.GetFiles(recordings, "Channel One_*.mp4");
                 }
                 Record.StopRecording();
+                Reminders.stopRecordReminderList.Clear();
                 Assert.Matches(@"^Channel One_\d{14}\.mp4$", Path.GetFileName(Assert.Single(files)));
             }
         }
