@@ -74,8 +74,8 @@ namespace wInPTV
                         }
 
                         // A favourite is only built once CUID has been read, so files whose
-                        // entries lack CUID load nothing, and CUID must come after the other
-                        // fields in each entry.
+                        // entries lack CUID load nothing. It is built at whichever of CUID and
+                        // CatchupDays comes last in its entry.
                         if (cuidFlag && !String.IsNullOrEmpty(name) && !String.IsNullOrEmpty(group)
                             && !String.IsNullOrEmpty(prov) && (!String.IsNullOrEmpty(cucnt)))
                         {
@@ -97,12 +97,11 @@ namespace wInPTV
 
                             favoritesList.Add(favoriteChannel);
 
-                            // cucnt is not reset, so a following entry without CatchupDays reuses
-                            // the previous count.
                             name = string.Empty;
                             group = string.Empty;
                             prov = string.Empty;
                             cuid = string.Empty;
+                            cucnt = string.Empty;
                             cuidFlag = false;
                             favoritesCount++;
                         }

@@ -165,9 +165,8 @@ namespace wInPTV
             {
                 // Get list from an m3u file.
                 Stream streamTmp = null;
-                // Anything not matching the URL pattern is read as a local file path. That read is
-                // outside the try, so a missing file throws to the caller instead of showing the
-                // message box.
+                // Anything not matching the URL pattern is read as a local file path; a file that
+                // can't be read shows the same message box and gives false.
                 if (IsValidUrl(connectionStr))
                 {
                     try
@@ -188,8 +187,18 @@ namespace wInPTV
                 }
                 else
                 {
-                    using (StreamReader sr = new StreamReader(connectionStr))
-                        fileText = sr.ReadToEnd();
+                    try
+                    {
+                        using (StreamReader sr = new StreamReader(connectionStr))
+                            fileText = sr.ReadToEnd();
+                    }
+                    catch (Exception ex)
+                    {
+						MessageBoxEx.Show("Problem trying to get the " + providerTmpName + " M3U file." + Environment.NewLine + "Exception: " + ex.Message,
+										 "wInPTV Exception", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, 
+										 (MessageBoxOptions)0x40000, 3000);
+                        return false;
+                    }
                 }
 
                 streamTmp = (Stream)GenerateStreamFromString(fileText);
@@ -207,30 +216,50 @@ namespace wInPTV
                                 int start = 0;
                                 int end = 0;
 
-                                // Each of tvg-name, group-title, tvg-id and tvg-logo must appear
-                                // with a quoted value. If one is missing, IndexOf returns -1 and
-                                // the following IndexOf("\"", -1) throws
-                                // ArgumentOutOfRangeException, which is not caught here.
+                                // Each of tvg-name, group-title, tvg-id and tvg-logo is read
+                                // from its quoted value; one that is missing gives an empty
+                                // string.
                                 i = line.IndexOf("tvg-name");
-                                start = line.IndexOf("\"", i);
-                                end = line.IndexOf("\"", start + 1);
                                 m3uTreeElements listItem = new m3uTreeElements();
-                                // SubstringFromXToY receives start + 1 so the opening quote is
-                                // excluded. end points at the closing quote.
-                                listItem.name = Extentions.SubstringFromXToY(line, start + 1, end).Trim();
+                                if (i >= 0)
+                                {
+                                    start = line.IndexOf("\"", i);
+                                    end = line.IndexOf("\"", start + 1);
+                                    // SubstringFromXToY receives start + 1 so the opening quote is
+                                    // excluded. end points at the closing quote.
+                                    listItem.name = Extentions.SubstringFromXToY(line, start + 1, end).Trim();
+                                }
+                                else
+                                {
+                                    listItem.name = string.Empty;
+                                }
 
                                 i = line.IndexOf("group-title");
-                                start = line.IndexOf("\"", i);
-                                end = line.IndexOf("\"", start + 1);
-                                listItem.groupName = Extentions.SubstringFromXToY(line, start + 1, end).Trim();
+                                if (i >= 0)
+                                {
+                                    start = line.IndexOf("\"", i);
+                                    end = line.IndexOf("\"", start + 1);
+                                    listItem.groupName = Extentions.SubstringFromXToY(line, start + 1, end).Trim();
+                                }
+                                else
+                                {
+                                    listItem.groupName = string.Empty;
+                                }
 
                                 // Searching the lowercased line gives the same index as the
                                 // original line, so the quote search continues on the original
                                 // text.
                                 i = line.ToLower().IndexOf("tvg-id");
-                                start = line.IndexOf("\"", i);
-                                end = line.IndexOf("\"", start + 1);
-                                listItem.epgName = Extentions.SubstringFromXToY(line, start + 1, end).Trim();
+                                if (i >= 0)
+                                {
+                                    start = line.IndexOf("\"", i);
+                                    end = line.IndexOf("\"", start + 1);
+                                    listItem.epgName = Extentions.SubstringFromXToY(line, start + 1, end).Trim();
+                                }
+                                else
+                                {
+                                    listItem.epgName = string.Empty;
+                                }
 
                                 // "cuid" is searched first and "channelid" only as a fallback.
                                 // When neither is present, cuid is set to empty so GetLink's cuid
@@ -252,9 +281,16 @@ namespace wInPTV
                                 }
 
                                 i = line.ToLower().IndexOf("tvg-logo");
-                                start = line.IndexOf("\"", i);
-                                end = line.IndexOf("\"", start + 1);
-                                listItem.iconLink = Extentions.SubstringFromXToY(line, start + 1, end).Trim();
+                                if (i >= 0)
+                                {
+                                    start = line.IndexOf("\"", i);
+                                    end = line.IndexOf("\"", start + 1);
+                                    listItem.iconLink = Extentions.SubstringFromXToY(line, start + 1, end).Trim();
+                                }
+                                else
+                                {
+                                    listItem.iconLink = string.Empty;
+                                }
 
                                 listItem.providerName = providerTmpName;
 

@@ -209,7 +209,8 @@ namespace wInPTV
                 // With a start delay nothing is recorded now. Two reminders are queued instead:
                 // one to start at now plus the delay, and one to stop at now plus delay plus
                 // record time. For example, a delay of 10 and a record time of 30 start at +10
-                // minutes and stop at +40.
+                // minutes and stop at +40. As without a delay, a record time of zero queues no
+                // stop.
                 if (startDelay > 0)
                 {
                     // Must be done first because this record might be very short while the start delay is longer than the record time
@@ -229,7 +230,8 @@ namespace wInPTV
                     stopData.Link = channel.link;
                     stopData.ShutdownWhenComplete = doShutdown;
                     stopData.StopTime = DateTime.Now.AddMinutes(timeToRecord + startDelay);
-                    Reminders.stopRecordReminderList.Add(stopData);
+                    if (timeToRecord > 0)
+                        Reminders.stopRecordReminderList.Add(stopData);
                     return;
                 }
                 // Without a delay, recording starts immediately. A stop reminder is queued only

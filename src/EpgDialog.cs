@@ -27,8 +27,6 @@ namespace wInPTV
         private System.Drawing.Color talkColor;
         private string currentLogo = string.Empty;
         private bool logoLoading;
-        private int startOffset;
-        private int stopOffset;
         private static readonly string pdfFileName = @"\wInPTVEpgListing $.pdf";
         List<string> groupNames = new List<string>();
         private Settings settings;
@@ -63,7 +61,7 @@ namespace wInPTV
             this.mainForm.setSelectedEpgChannel(selectedChannel);
             this.PopulateGuideData(DateTime.Now, selectedChannel);
             this.btnPdf.Enabled = true;
-            this.btnPdfGroup.Enabled = true;
+            this.btnPdfGroup.Enabled = this.pdfThread == null || !this.pdfThread.IsBusy;
         }
 
         public m3uTreeElements GetSelectedChannel()
@@ -123,11 +121,6 @@ namespace wInPTV
             this.scienceColor = System.Drawing.Color.FromName(settings.scienceColor);
             this.documentaryColor = System.Drawing.Color.FromName(settings.documentaryColor);
             this.talkColor = System.Drawing.Color.FromName(settings.talkColor);
-
-            // Offsets are read once when the dialog loads, so later changes take effect the next
-            // time it opens.
-            startOffset = Convert.ToInt32(settings.startOffset);
-            stopOffset = Convert.ToInt32(settings.stopOffset);
 
             GuideDataInitialize();
             this.LoadChannels();
@@ -306,14 +299,16 @@ namespace wInPTV
                                 if (!found)
                                 {
                                     index++;
-                                    if (rating.ToLower().Contains(filter.ToLower()))
+                                    if (index + 1 < ratings.Length && rating.ToLower().Contains(filter.ToLower()))
                                     {
                                         // The level is the start of the next colon-separated
-                                        // segment, up to its first space at or after index 1. For
-                                        // "MPAA:PG-13 TV:TV-14" and filter "mpaa", the segments
-                                        // are "MPAA", "PG-13 TV" and "TV-14", and the level read
-                                        // is "PG-13".
-                                        string rlvl = ratings[index + 1].Substring(0, ratings[index + 1].IndexOf(' ', 1));
+                                        // segment, up to its first space at or after index 1, or
+                                        // all of it when it has none. For "MPAA:PG-13 TV:TV-14"
+                                        // and filter "mpaa", the segments are "MPAA", "PG-13 TV"
+                                        // and "TV-14", and the level read is "PG-13". A match in
+                                        // the last segment has no level and is not shown.
+                                        string next = ratings[index + 1] + " ";
+                                        string rlvl = next.Substring(0, next.IndexOf(' ', 1));
                                         filteredRatingsText += filter + ":" + rlvl + "  ";
                                         found = true;
                                     }
@@ -777,8 +772,10 @@ namespace wInPTV
         private void removeReminderToolStripMenuItem_Click(object sender, EventArgs e)
         {
             TVProgramme prog = this.lvGuideData.SelectedItems[0].Tag as TVProgramme;
-            // Both plain and record reminders are removed by programme title.
+            // Both plain and record reminders are removed by programme title, and the stop of a
+            // recording that has not started yet with them.
             Reminders.RemoveReminder(prog.Title);
+            Reminders.stopRecordReminderList.RemoveAll(r => r.Title == prog.Title && Reminders.recordReminderList.Contains(r));
             Reminders.RemoveRecordReminder(prog.Title);
         }
 
@@ -807,13 +804,8 @@ namespace wInPTV
             string link = this.mainForm.GetLink(selectedChannel.name, selectedChannel.groupName, selectedChannel.providerName, selectedChannel.cuid, ref cuid);
 
             TVProgramme prog = this.lvGuideData.SelectedItems[0].Tag as TVProgramme;
-            // The start is moved earlier by startOffset minutes, and the stop is set stopOffset
-            // minutes after that new start, so the stop no longer depends on the listed end. With
-            // a 20:00 start, startOffset 5 and stopOffset 65, the recording runs from 19:55 to
-            // 21:00. The programme held in the list item's Tag is changed in place.
-            prog.StartTime = prog.StartTime.AddMinutes(-startOffset);
-            prog.StopTime = prog.StartTime.AddMinutes(stopOffset);
-
+            // AddRecordReminder records from startOffset minutes before the listed start to
+            // stopOffset minutes after the listed end; the listed programme is left as it is.
             Reminders.AddRecordReminder(prog, link, false);
         }
 
@@ -823,9 +815,6 @@ namespace wInPTV
             string link = this.mainForm.GetLink(selectedChannel.name, selectedChannel.groupName, selectedChannel.providerName, selectedChannel.cuid, ref cuid);
 
             TVProgramme prog = this.lvGuideData.SelectedItems[0].Tag as TVProgramme;
-            prog.StartTime = prog.StartTime.AddMinutes(-startOffset);
-            prog.StopTime = prog.StartTime.AddMinutes(stopOffset);
-
             Reminders.AddRecordReminder(prog, link, true);
         }
 
@@ -844,7 +833,7 @@ namespace wInPTV
 
             // The "$" in the file name is replaced by the channel name. The name starts with a
             // backslash, so it is appended directly to appDataDir.
-            string directory = Path.Combine(this.mainForm.appDataDir + pdfFileName.Replace("$", this.selectedChannel.name));
+            string directory = Path.Combine(this.mainForm.appDataDir + pdfFileName.Replace("$", wInPTV.CleanFileName(this.selectedChannel.name)));
 
             using (new CursorWait(false, false))
             {
@@ -949,7 +938,7 @@ namespace wInPTV
         /// </summary>
         private void btnPdfGroupWork_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
-            MessageBoxEx.Show("PDF File Created", "wInPTV", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, (MessageBoxOptions)0x40000, 3000);
+            MessageBoxEx.Show(e.Error == null ? "PDF File Created" : "Problem trying to create the PDF File." + Environment.NewLine + "Exception: " + e.Error.Message, "wInPTV", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, (MessageBoxOptions)0x40000, 3000);
             this.btnPdfGroup.Enabled = true;
         }
 
@@ -963,7 +952,7 @@ namespace wInPTV
             if (tn.Tag != null)
                 tn = tn.Parent;
 
-            string directory = Path.Combine(this.mainForm.appDataDir + pdfFileName.Replace("$", tn.Text));
+            string directory = Path.Combine(this.mainForm.appDataDir + pdfFileName.Replace("$", wInPTV.CleanFileName(tn.Text)));
 
             var widths = new float[] { 120, 68, 60, 60, 500 };
             PdfFont boldFont = PdfFontFactory.CreateFont("Courier-Bold");
@@ -1010,7 +999,7 @@ namespace wInPTV
             foreach (TreeNode node in tn.Nodes)
             {
                 m3uTreeElements chan = (m3uTreeElements)node.Tag;
-                if (chan == null)
+                if (chan == null || chan.epgName == null)
                     continue;
 
                 var tv = GetListingsForProvider(chan.providerName);

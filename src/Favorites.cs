@@ -75,9 +75,10 @@ namespace wInPTV
                                 inserted = true;
                                 break;
                         }
-                        // An entry missing name, group or provider is skipped but inserted stays
-                        // true, so the next complete set is added on any later start element.
-                        if (inserted && !string.IsNullOrEmpty(name) && !string.IsNullOrEmpty(group) && !string.IsNullOrEmpty(provider))
+                        // The group may be empty, as for a channel without one. An entry missing
+                        // name or provider is skipped but inserted stays true, so the next
+                        // complete set is added on any later start element.
+                        if (inserted && !string.IsNullOrEmpty(name) && !string.IsNullOrEmpty(provider))
                         {
                             m3uTreeElements element = new m3uTreeElements();
                             element.name = name;

@@ -319,6 +319,8 @@ namespace wInPTV
 
             if (entry.Title.ToLower().ContainsWildcard("s??e??") || ((entry.Synopsis != null) && (entry.Synopsis.ToLower().ContainsWildcard("s??e??"))))
                 series = true;
+            if (entry.Title.ToLower().Contains("science") || ((entry.Synopsis != null) && (entry.Synopsis.ToLower().ContainsWildcard("science"))))
+                science = true;
             if (entry.Title.ToLower().Contains("documentary") || ((entry.Synopsis != null) && (entry.Synopsis.ToLower().ContainsWildcard("documentary"))))
                 documentary = true;
             if (entry.Title.ToLower().Contains("news") || ((entry.Synopsis != null) && (entry.Synopsis.ToLower().ContainsWildcard("news"))))
@@ -413,8 +415,9 @@ namespace wInPTV
             }
             else
             {
-                // With no image URL the picture is cleared, but the cached URL is left as it was.
+                // With no image URL the picture and the cached URL are cleared.
                 picLogo.Image = null;
+                currentLogo = string.Empty;
                 picLogo.Invalidate();
             }
         }

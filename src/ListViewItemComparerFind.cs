@@ -9,14 +9,13 @@ namespace wInPTV
         public ListViewItemComparerFind() { }
 
         /// <summary>
-        /// Items with different first columns compare as equal, so only rows sharing a first column
-        /// are ordered, by second column.
+        /// Orders rows by first column, and rows sharing a first column by second column.
         /// </summary>
         public int Compare(object x, object y)
         {
             if (((ListViewItem)x).SubItems[0].Text != ((ListViewItem)y).SubItems[0].Text)
             {
-                return 0;
+                return String.Compare(((ListViewItem)x).SubItems[0].Text, ((ListViewItem)y).SubItems[0].Text);
             }
             else
             {

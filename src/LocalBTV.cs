@@ -125,9 +125,9 @@ namespace wInPTV
             var client = new RestClient(new Settings().localBtvUrl);
             var request = new RestRequest("v3/airings", Method.Get);
             // Channel ids are zero-padded to four digits, so 42 becomes "0042" and 12345 stays
-            // "12345".
+            // "12345". The window starts now, in UTC.
             request.AddQueryParameter("channels", channelId.ToString("D4"));
-            request.AddQueryParameter("start", channelId.ToString("D4"));
+            request.AddQueryParameter("start", DateTime.UtcNow.ToString("s") + "Z");
             request.AddQueryParameter("duration", "480");
             request.AddHeader("Authorization", "Bearer " + token);
             request.AddHeader("User-Agent", "Dalvik/2.1.0 (Linux; U; Android 5.1.1; AFTT Build/LVY48F)");

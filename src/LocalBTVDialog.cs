@@ -189,7 +189,7 @@ namespace wInPTV
 
         /// <summary>
         /// Fetches airings again rather than using the list, and plays the first airing's playback
-        /// URL.
+        /// URL; no airing at all is reported as a failed lookup.
         /// </summary>
         private void tvChannels_MouseDoubleClick(object sender, MouseEventArgs e)
         {
@@ -198,7 +198,7 @@ namespace wInPTV
             if (station == null)
                 return;
 
-            if (LocalBTV.GetAiringInfo(station.id, localBtvToken, out var program))
+            if (LocalBTV.GetAiringInfo(station.id, localBtvToken, out var program) && program.airings.Count > 0)
             {
                 var airing = program.airings[0];
 

@@ -53,7 +53,7 @@ namespace wInPTV
                 }
                 catch (Exception ex)
                 {
-                    // ChannelList lets a missing local file throw to its caller.
+                    // Whatever ChannelList does not catch itself.
                     MessageBoxEx.Show("Problem trying to load the playlist." + Environment.NewLine + "Exception: " + ex.Message,
                                       "wInPTV Exception", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1,
                                       (MessageBoxOptions)0x40000, 3000);

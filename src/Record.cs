@@ -48,6 +48,7 @@ namespace wInPTV
                     media.AddOption(":sout-keep");
 
                     recordMediaPlayer.Play(media);
+                    media.Dispose();
                     if (showmessage)
                     {
                         MessageBoxEx.Show("Recording to: " + filename,
@@ -57,6 +58,8 @@ namespace wInPTV
                 }
                 catch (Exception ex)
                 {
+                    // The half-made player is released, so the next recording is not refused.
+                    StopRecording();
                     MessageBoxEx.Show("Problem trying to record " + name + Environment.NewLine +
                         "Exception: " + ex.Message,
                         "wInPTV Record Exception", MessageBoxButtons.OK, MessageBoxIcon.Information,

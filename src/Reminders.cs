@@ -61,8 +61,8 @@ namespace wInPTV
                     ShutdownWhenComplete = shutdown
                 };
                 recordReminderList.Add(newReminder);
-                // The same object goes into both lists, so cancelling through RemoveRecordReminder
-                // leaves the stop entry in place and the recording window's end still fires.
+                // The same object goes into both lists; RemoveRecordReminder takes it out of the
+                // start list only, as CheckReminders does once the recording starts.
                 stopRecordReminderList.Add(newReminder);
 
                 MessageBoxEx.Show(element.Title + " is scheduled to record." + Environment.NewLine + "This prompt will auto close within 5 seconds.",
@@ -123,12 +123,11 @@ namespace wInPTV
                 if (now >= reminder.StopTime)
                 {
                     Record.StopRecording();
-                    // The prompt defaults to Cancel and auto closes after 10 seconds, so shutdown
-                    // happens only when the user presses OK.
+                    // The prompt auto closes after 10 seconds; only Cancel aborts the shutdown.
                     if ( reminder.ShutdownWhenComplete &&
                         (MessageBoxEx.Show("This computer will shutdown in 10 seconds." + Environment.NewLine + "Hit Cancel to abort the shutdown.",
                         "wInPTV Shutdown", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning,
-                        MessageBoxDefaultButton.Button2, (MessageBoxOptions)0x40000, 10000) == DialogResult.OK))
+                        MessageBoxDefaultButton.Button2, (MessageBoxOptions)0x40000, 10000) != DialogResult.Cancel))
                     {
                         Shutdown.DoExitWin(5);
                     }

@@ -295,9 +295,12 @@ namespace wInPTV
 										if (!found)
 										{
 											i++;
-											if (combo.ToLower().Contains(rat.ToLower()))
+											// A match in the last part has no level after it, and a
+											// level without a space is taken whole.
+											if (i + 1 < temp.Length && combo.ToLower().Contains(rat.ToLower()))
 											{
-												var rating = temp[i + 1].Substring(0, temp[i + 1].IndexOf(' ', 1));
+												var next = temp[i + 1] + " ";
+												var rating = next.Substring(0, next.IndexOf(' ', 1));
 												ratings += rat + ":" + rating + "  ";
 												found = true;
 											}

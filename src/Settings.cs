@@ -357,12 +357,11 @@ namespace wInPTV
 
             }
 
-            // A missing key gives 1, whereas a stored zero, negative or unparseable value gives
-            // 1335; the field initializer 1335 is always overwritten here.
+            // A missing key, or a stored zero, negative or unparseable value, gives 1335.
             tmpValue = appSettings.GetValue("mainPanelWidth");
             if (string.IsNullOrEmpty(tmpValue))
             {
-                mainPanelWidth = 1;
+                mainPanelWidth = 1335;
             }
             else
             {
@@ -374,12 +373,11 @@ namespace wInPTV
 
             }
 
-            // A missing key gives 1, whereas a stored zero, negative or unparseable value gives
-            // 780.
+            // A missing key, or a stored zero, negative or unparseable value, gives 780.
             tmpValue = appSettings.GetValue("mainPanelHeight");
             if (string.IsNullOrEmpty(tmpValue))
             {
-                mainPanelHeight = 1;
+                mainPanelHeight = 780;
             }
             else
             {

@@ -54,9 +54,8 @@ namespace wInPTV
                     {
                         result = new DateTime(year, month, day, hours, minutes, seconds, 0);
                         int tz = Convert.ToInt32(Str.Replace('-', ' ').Trim());
-                        // Offset is read as hhmm divided by 100, so "-0530" adds 5.3 hours, not
-                        // 5.5.
-                        result = result.AddHours(tz / 100d);
+                        // Offset is read as hhmm, so "-0530" adds 5 hours 30 minutes.
+                        result = result.AddMinutes(tz / 100 * 60 + tz % 100);
                     }
                     else if (Str.Contains("+"))
                     {
@@ -64,7 +63,7 @@ namespace wInPTV
                         int tz = Convert.ToInt32(Str.Replace('+', ' ').Trim());
                         // Subtracting a positive offset turns the wall time into UTC, e.g. 20:30
                         // +0100 becomes 19:30.
-                        result = result.AddHours(-tz / 100d);
+                        result = result.AddMinutes(-(tz / 100 * 60 + tz % 100));
                     }
                     else
                     {

@@ -192,7 +192,8 @@ namespace wInPTV
                 return null;
             }
 
-            return vmDetail.Vde;
+            // An empty body deserializes to null, which gives no detail.
+            return vmDetail?.Vde;
         }
 
         private void PopulateVodMovieData(Vod_Movie_Entry[] vmentries)
@@ -351,8 +352,8 @@ namespace wInPTV
                 return;
             }
 
-            // The provider is taken from the parent of the selected category node in the tree.
-            string providerName = vodStreams.SelectedNode.Parent.Text;
+            // The provider is the one whose category filled the list, kept in the list's Tag.
+            string providerName = (string)lvVodData.Tag;
             string url = String.Empty, userName = String.Empty, password = String.Empty;
 
             // -1 matches no case, so url, userName and password stay empty and the check below
@@ -415,7 +416,7 @@ namespace wInPTV
                     return;
                 }
 
-                string providerName = vodStreams.SelectedNode.Parent.Text;
+                string providerName = (string)lvVodData.Tag;
                 string url = String.Empty, userName = String.Empty, password = String.Empty;
 
                 switch (findProviderNumber(providerName))
@@ -486,9 +487,10 @@ namespace wInPTV
 
                     if (!String.IsNullOrEmpty(vd.ReleaseDate))
                     {
-                        // Parsed with the current culture and shown as a short date.
-                        DateTime dt = DateTime.Parse(vd.ReleaseDate);
-                        sbDescription.Append("Release Date: " + dt.ToShortDateString() + Environment.NewLine);
+                        // Parsed with the current culture and shown as a short date; text that
+                        // does not parse is shown as given.
+                        DateTime dt;
+                        sbDescription.Append("Release Date: " + (DateTime.TryParse(vd.ReleaseDate, out dt) ? dt.ToShortDateString() : vd.ReleaseDate) + Environment.NewLine);
                     }
 
                     if (!String.IsNullOrEmpty(vd.Duration))
@@ -570,6 +572,7 @@ namespace wInPTV
                 // When the request fails, the previous category's movies stay in the list.
                 if (vme != null)
                 {
+                    lvVodData.Tag = providerName;
                     PopulateVodMovieData(vme);
                 }
             }
@@ -617,7 +620,7 @@ namespace wInPTV
                 return;
             }
 
-            string providerName = vodStreams.SelectedNode.Parent.Text;
+            string providerName = (string)lvVodData.Tag;
             string url = String.Empty, userName = String.Empty, password = String.Empty;
             int providerNum = findProviderNumber(providerName);
 

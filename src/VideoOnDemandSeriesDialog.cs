@@ -291,7 +291,10 @@ namespace wInPTV
 
         private void PopulateVodSeriesData(Vod_Series_Entry[] vmentries, string url, string user, string pass, string providerName)
         {
-            // Only one group is shown at a time; the previous selection's group is removed.
+            // Only one group is shown at a time; the previous selection's group is removed and
+            // disposed.
+            for (int i = glvSeriesData.Controls.Count - 1; i >= 0; i--)
+                glvSeriesData.Controls[i].Dispose();
             glvSeriesData.Controls.Clear();
             GroupedListControl.ListGroup lg = new GroupedListControl.ListGroup();
             lg.Columns.Add("Show", 150);
@@ -340,10 +343,9 @@ namespace wInPTV
                         {
                             foreach (Vod_Series_Season_Episodes_Entry vsse in episodes)
                             {
-                                // Every episode appends four cells to the series' row in the order
-                                // title, season, plot, rating; a series with 3 episodes gives 1 +
-                                // 12 cells.
-                                item.SubItems.Add(vsse.Title);
+                                // Every episode gets its own row below the series' row, with its
+                                // title, season, plot and rating under the four columns.
+                                item = lg.Items.Add(vsse.Title);
                                 item.SubItems.Add(vsse.Season.ToString());
                                 item.SubItems.Add(vsse.Info.Plot);
                                 item.SubItems.Add(vsse.Info.Rating.ToString());

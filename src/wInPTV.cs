@@ -218,7 +218,7 @@ namespace wInPTV
 			downToolStripMenuItem.ShortcutKeys = (Keys.Control | Keys.D);
 			muteToolStripMenuItem.ShortcutKeys = (Keys.Control | Keys.M);
 			settingsToolStripMenuItem.ShortcutKeys = (Keys.Control | Keys.S);
-			exitToolStripMenuItem.ShortcutKeys = (Keys.Control | Keys.E);
+			exitToolStripMenuItem.ShortcutKeys = (Keys.Control | Keys.X);
 			ePGToolStripMenuItem.ShortcutKeys = (Keys.Control | Keys.G);
 			searchEPGToolStripMenuItem.ShortcutKeys = (Keys.Control | Keys.E);
 			toggleFullscreenToolStripMenuItem.ShortcutKeys = (Keys.Control | Keys.F);
@@ -247,7 +247,7 @@ namespace wInPTV
 		/// Builds the multi-line stream info text for the marquee. If there are several video or
 		/// audio tracks, the last one listed wins. Subtitle names are read from SpuDescription
 		/// starting at entry 1, so the first entry is skipped; the same applies to the video and
-		/// audio descriptions.
+		/// audio descriptions, whose name is left empty when the stream has no such track.
 		/// </summary>
 		private string GetMediaInfo()
 		{
@@ -299,7 +299,7 @@ namespace wInPTV
 			{
 				bitrateText = " Bitrate: " + num3;
 			}
-			return "Video: " + mediaPlayer.VideoTrackDescription[1].Name + " " + num2 + "x" + num + bitrateText + " FPS: " + num6 + Environment.NewLine + "Video Codec: " + text2 + Environment.NewLine + "Audio: " + mediaPlayer.AudioTrackDescription[1].Name + "  " + text + "  Rate: " + num4 + Environment.NewLine + "Audio Codec: " + text3 + stringBuilder.ToString();
+			return "Video: " + mediaPlayer.VideoTrackDescription.ElementAtOrDefault(1).Name + " " + num2 + "x" + num + bitrateText + " FPS: " + num6 + Environment.NewLine + "Video Codec: " + text2 + Environment.NewLine + "Audio: " + mediaPlayer.AudioTrackDescription.ElementAtOrDefault(1).Name + "  " + text + "  Rate: " + num4 + Environment.NewLine + "Audio Codec: " + text3 + stringBuilder.ToString();
 		}
 
 		/// <summary>
@@ -310,6 +310,7 @@ namespace wInPTV
 		/// </summary>
 		public string getStreamInfo(string link)
 		{
+			fpsMediaPlayer?.Dispose();
 			fpsMediaPlayer = new MediaPlayer(fpsLibvlc);
 			Media media = new Media(fpsLibvlc, link, FromType.FromLocation);
 			string text = Path.Combine(appDataDir, "___fps---.mp4");
@@ -334,6 +335,7 @@ namespace wInPTV
 				}
 			}
 			fpsMediaPlayer.Stop();
+			media.Dispose();
 			// The scratch file is removed after the player stops.
 			File.Delete(text);
 			return $"{text2}  {num} FPS";
@@ -944,7 +946,7 @@ namespace wInPTV
 			return value.ToString("yyyyMMddHHmmss");
 		}
 
-		private static string CleanFileName(string fileName)
+		internal static string CleanFileName(string fileName)
 		{
 			return Path.GetInvalidFileNameChars().Aggregate(fileName, (string current, char c) => current.Replace(c.ToString(), string.Empty));
 		}
