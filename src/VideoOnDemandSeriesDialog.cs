@@ -318,24 +318,24 @@ namespace wInPTV
                     {
                         Vod_Series_Season_Episodes_Entry[] episodes = null;
                         int season = seasonE.SeasonNumber;
-                        // Season numbers are mapped one below the property name: SeasonNumber 0
-                        // reads Season1, 2 reads Season3. Numbers outside 0 to 4 leave episodes
-                        // null and that season is skipped.
+                        // SeasonNumber 1 reads Season1, the episodes listed under "1", and so
+                        // on. Numbers outside 1 to 5 leave episodes null and that season is
+                        // skipped.
                         switch (season)
                         {
-                            case 0:
+                            case 1:
                                 episodes = seriesDetail.Episodes.Season1;
                                 break;
-                            case 1:
+                            case 2:
                                 episodes = seriesDetail.Episodes.Season2;
                                 break;
-                            case 2:
+                            case 3:
                                 episodes = seriesDetail.Episodes.Season3;
                                 break;
-                            case 3:
+                            case 4:
                                 episodes = seriesDetail.Episodes.Season4;
                                 break;
-                            case 4:
+                            case 5:
                                 episodes = seriesDetail.Episodes.Season5;
                                 break;
                         }

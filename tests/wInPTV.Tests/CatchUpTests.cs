@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
@@ -85,6 +86,21 @@ namespace wInPTV.Tests
                 }
                 CatchupFavorites.LoadFavorites();
                 Assert.Equal("Stand-in News", Assert.Single(CatchupFavorites.favoritesList).M3uTE.name);
+            }
+        }
+
+        /// <summary>
+        /// Files saved with CatchupDays after CUID, as earlier versions wrote them.
+        /// </summary>
+        [Fact]
+        public void FavoritesSavedWithArchiveDaysLastKeepEachEntrysDays()
+        {
+            string folder = NewDataFolder("connection1", "unused");
+            Func<string, int, string> favorite = (name, days) => "<Favorite><Name>" + name + "</Name><Group>News</Group><Provider>StandIn</Provider><CUID /><CatchupDays>" + days + "</CatchupDays></Favorite>";
+            File.WriteAllText(Path.Combine(folder, "wInPTVCatchupFavorites.xml"), "<Favorites>" + favorite("Stand-in News", 3) + favorite("Stand-in Movies", 1) + "</Favorites>");
+            using (new wInPTV())
+            {
+                Assert.Equal(new[] { "Stand-in Movies 1", "Stand-in News 3" }, CatchupFavorites.favoritesList.Select(f => f.M3uTE.name + " " + f.CatchupDays));
             }
         }
     }

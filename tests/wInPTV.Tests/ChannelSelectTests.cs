@@ -46,6 +46,81 @@ namespace wInPTV.Tests
         }
 
         /// <summary>
+        /// Record on the selected channel, with this start delay and record time in the Record
+        /// dialog.
+        /// </summary>
+        private static void PressRecord(ChannelSelectDialog dialog, int startDelay, int recordTime)
+        {
+            System.Windows.Forms.Timer record = new System.Windows.Forms.Timer { Interval = 200 };
+            record.Tick += delegate
+            {
+                ManualRecord recordDlg = Application.OpenForms.OfType<ManualRecord>().FirstOrDefault();
+                if (recordDlg != null)
+                {
+                    record.Stop();
+                    Field<NumericUpDown>(recordDlg, "nudStartDelay").Value = startDelay;
+                    Field<NumericUpDown>(recordDlg, "nudRecordTime").Value = recordTime;
+                    Field<Button>(recordDlg, "btnOk").PerformClick();
+                }
+            };
+            record.Start();
+            using (record)
+            using (Answer("wInPTV"))
+            {
+                typeof(ChannelSelectDialog).GetMethod("recordToolStripMenuItem_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { null, null });
+            }
+        }
+
+        /// <summary>
+        /// A playlist entry with no group, guide id or logo loads, and stays a favourite after a
+        /// restart; a playlist file that is missing loads nothing.
+        /// </summary>
+        [Fact]
+        public void AChannelWithoutGroupIdOrLogoLoadsAndStaysAFavourite()
+        {
+            string folder = NewDataFolder();
+            NewDataFolder("name1", "Test", "connection1", Path.Combine(folder, "missing.m3u"));
+            using (Answer("wInPTV Exception"))
+            {
+                Assert.False(ChannelList.loadChannelList1());
+            }
+
+            File.WriteAllText(Path.Combine(folder, "list.m3u"), "#EXTM3U\n#EXTINF:-1 tvg-name=\"Loose\",Loose\nhttp://127.0.0.1:1/loose.ts\n" +
+                "#EXTINF:-1 tvg-id=\"two.id\" tvg-name=\"Channel Two\" tvg-logo=\"\" group-title=\"Sports\",Channel Two\nhttp://127.0.0.1:1/two.ts\n");
+            NewDataFolder("name1", "Test", "connection1", Path.Combine(folder, "list.m3u"));
+            using (wInPTV main = new wInPTV())
+            {
+                Assert.True(main.LoadChannelList1());
+                Favorites.AddFavorite(ChannelList.channelList1[0]);
+                Favorites.AddFavorite(ChannelList.channelList1[1]);
+                Favorites.SaveFavorites();
+                Favorites.LoadFavorites();
+                Assert.Equal(new[] { "Channel Two http://127.0.0.1:1/two.ts", "Loose http://127.0.0.1:1/loose.ts" }, Favorites.favoritesList.Select(f => f.name + " " + f.link));
+            }
+        }
+
+        [Fact]
+        public void RecordWithAStartDelayAndNoRecordTimeSchedulesNoStop()
+        {
+            string folder = NewDataFolder();
+            NewDataFolder("name1", "Test", "connection1", WriteM3u(folder));
+            using (wInPTV main = new wInPTV())
+            {
+                Assert.True(main.LoadChannelList1());
+                ChannelSelectDialog dialog = new ChannelSelectDialog(main);
+                dialog.Show();
+                TreeView tree = Field<TreeView>(dialog, "tvChannels");
+                tree.SelectedNode = tree.Nodes[1].Nodes[0].Nodes[0];
+                PressRecord(dialog, 5, 0);
+                ReminderData[] starts = Reminders.recordReminderList.ToArray(), stops = Reminders.stopRecordReminderList.ToArray();
+                Reminders.recordReminderList.Clear();
+                Reminders.stopRecordReminderList.Clear();
+                Assert.Equal("Channel One", Assert.Single(starts).Title);
+                Assert.Empty(stops);
+            }
+        }
+
+        /// <summary>
         /// Favourites are loaded at start, before any playlist, so Record looks the link up again.
         /// </summary>
         [Fact]
@@ -65,22 +140,7 @@ namespace wInPTV.Tests
                 dialog.Show();
                 TreeView tree = Field<TreeView>(dialog, "tvChannels");
                 tree.SelectedNode = tree.Nodes[0].Nodes[0];
-                System.Windows.Forms.Timer record = new System.Windows.Forms.Timer { Interval = 200 };
-                record.Tick += delegate
-                {
-                    ManualRecord recordDlg = Application.OpenForms.OfType<ManualRecord>().FirstOrDefault();
-                    if (recordDlg != null)
-                    {
-                        record.Stop();
-                        Field<Button>(recordDlg, "btnOk").PerformClick();
-                    }
-                };
-                record.Start();
-                using (record)
-                using (Answer("wInPTV"))
-                {
-                    typeof(ChannelSelectDialog).GetMethod("recordToolStripMenuItem_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { null, null });
-                }
+                PressRecord(dialog, 0, 60);
                 string[] files = new string[0];
                 for (int i = 0; i < 50 && files.Length == 0; i++)
                 {

@@ -61,6 +61,18 @@ namespace wInPTV.Tests
         }
 
         [Fact]
+        public void GuideTimesWithAnOffsetInHoursAndMinutesShowInLocalTime()
+        {
+            Func<string, string, double, string> prog = (title, zone, hours) => "<programme start=\"" + now.AddHours(hours).ToString("yyyyMMddHHmmss") + " " + zone + "\" stop=\""
+                + now.AddHours(hours + 1).ToString("yyyyMMddHHmmss") + " " + zone + "\" channel=\"ch1\"><title>" + title + "</title></programme>";
+            LoadSlot1(prog("Show East", "+0530", 5.5), prog("Show West", "-0345", -3.75));
+
+            var starts = Epg.SearchEPG("show", false, false, false).ToDictionary(s => s.programName, s => DateTime.Parse(s.date + " " + s.start));
+            Assert.Equal(now.ToLocalTime(), starts["Show East"]);
+            Assert.Equal(now.ToLocalTime(), starts["Show West"]);
+        }
+
+        [Fact]
         public void SavedTimeOffsetMovesThatChannelsProgrammesOnNextLoad()
         {
             LoadSlot1(Prog("ch1", "Show One", 0, 1), Prog("ch2", "Show Two", 0, 1));

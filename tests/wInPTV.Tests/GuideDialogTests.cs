@@ -70,16 +70,118 @@ namespace wInPTV.Tests
                 Assert.All(Enumerable.Range(1, pages), p => Assert.Contains("wInPTVEPGPage" + p, text.Split('|')[p - 1]));
 
                 channels.SelectedNode = channels.Nodes[1].Nodes[0];
-                Button group = Field<Button>(epg, "btnPdfGroup");
-                using (Answer("wInPTV"))
-                {
-                    group.PerformClick();
-                    while (!group.Enabled)
-                    {
-                        Application.DoEvents();
-                    }
-                }
+                ExportGroup(epg);
                 Assert.Contains("ListingforGroupNews", PdfText(Path.Combine(folder, "wInPTVEpgListing News.pdf"), out pages));
+            }
+        }
+
+        /// <summary>
+        /// Exports the selected group to PDF, pressing OK on each box shown meanwhile, and returns
+        /// what the boxes said.
+        /// </summary>
+        private static string ExportGroup(EpgDialog epg)
+        {
+            Button group = Field<Button>(epg, "btnPdfGroup");
+            StringBuilder told = new StringBuilder();
+            using (System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                answer.Tick += delegate
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Text == "wInPTV").ToList())
+                    {
+                        told.AppendLine(box.Controls[0].Controls.OfType<Label>().Single().Text);
+                        ((Button)box.AcceptButton).PerformClick();
+                    }
+                };
+                answer.Start();
+                group.PerformClick();
+                while (!group.Enabled)
+                {
+                    Application.DoEvents();
+                }
+            }
+            return told.ToString();
+        }
+
+        /// <summary>
+        /// Stand-in Weather, in the News group, has no guide name at this provider.
+        /// </summary>
+        [Fact]
+        public void GroupPdfLeavesOutAChannelWithoutAGuideNameAndReportsAFailedExport()
+        {
+            using (StandInServer.StandInServer server = StartServer(data => data["provider"]["live_streams"][3]["epg_channel_id"] = null))
+            {
+                string folder = NewDataFolder("name1", "StandIn", "connection1", server.BaseUrl + "/get.php", "active1", "True", "xcm3u1", "True", "xcepg1", "True",
+                    "vodUrl1", server.BaseUrl, "streamUrl1", server.BaseUrl + "/live/", "user1", "demo", "pass1", "demo", "autoRefresh", "True");
+                using (wInPTV main = ShowMain())
+                using (EpgDialog epg = new EpgDialog(main))
+                {
+                    epg.Show();
+                    TreeView channels = Field<TreeView>(epg, "tvChannels");
+                    channels.SelectedNode = channels.Nodes[1].Nodes.Cast<TreeNode>().First(n => n.Text == "News");
+                    string pdf = Path.Combine(folder, "wInPTVEpgListing News.pdf");
+                    Assert.DoesNotContain("Problem", ExportGroup(epg));
+                    Assert.Contains("Stand-inNews", PdfText(pdf, out int pages));
+
+                    File.Delete(pdf);
+                    Directory.CreateDirectory(pdf);
+                    Assert.Contains("Problem trying to create the PDF File", ExportGroup(epg));
+                }
+            }
+        }
+
+        /// <summary>
+        /// A channel named with a slash, whose programme carries two ratings; one rating filter
+        /// matches the last rating, which has no level after it.
+        /// </summary>
+        [Fact]
+        public void RatingFiltersRecordingOffsetsAndThePdfOfAChannelNamedWithASlash()
+        {
+            string folder = NewDataFolder();
+            DateTime start = DateTime.UtcNow.AddHours(2);
+            File.WriteAllText(Path.Combine(folder, "list.m3u"), "#EXTM3U\n#EXTINF:-1 tvg-id=\"late.id\" tvg-name=\"Late/Night\" tvg-logo=\"\" group-title=\"Shows\",Late/Night\nhttp://127.0.0.1:1/late.ts\n");
+            File.WriteAllText(Path.Combine(folder, "guide.xml"), "<tv><channel id=\"late.id\"><display-name>Late/Night</display-name></channel><programme start=\"" + start.ToString("yyyyMMddHHmmss") + " +0000\" stop=\"" + start.AddHours(1).ToString("yyyyMMddHHmmss")
+                + " +0000\" channel=\"late.id\"><title>Late Show</title><rating system=\"MPAA\"><value>PG-13</value></rating><rating system=\"VCHIP\"><value>TV-14</value></rating></programme></tv>");
+            string data = NewDataFolder("name1", "Test", "connection1", Path.Combine(folder, "list.m3u"), "epg1", Path.Combine(folder, "guide.xml"), "active1", "True", "autoRefresh", "True",
+                "useRatingsFilters", "True", "ratingsFilters0", "TV", "ratingsFilters1", "VCHIP", "startOffset", "5", "stopOffset", "10");
+            using (wInPTV main = ShowMain())
+            {
+                using (EpgDialog epg = new EpgDialog(main))
+                {
+                    epg.Show();
+                    TreeView channels = Field<TreeView>(epg, "tvChannels");
+                    channels.SelectedNode = channels.Nodes[1].Nodes[0].Nodes[0];
+                    Assert.Contains("VCHIP: TV-14", Field<RichTextBox>(epg, "rtxTitle").Text);
+
+                    // The recording runs from startOffset before the listed start to stopOffset
+                    // after the listed end, and the listing stays as it was.
+                    TVProgramme listed = (TVProgramme)Field<ListView>(epg, "lvGuideData").SelectedItems[0].Tag;
+                    DateTime from = listed.StartTime, to = listed.StopTime;
+                    using (Answer("wInPTV Record"))
+                    {
+                        typeof(EpgDialog).GetMethod("remindAndRecordToolStripMenuItem_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(epg, new object[] { null, null });
+                    }
+                    ReminderData[] records = Reminders.recordReminderList.ToArray();
+                    Reminders.recordReminderList.Clear();
+                    Reminders.stopRecordReminderList.Clear();
+                    ReminderData record = Assert.Single(records);
+                    Assert.Equal(new[] { from.AddMinutes(-5), to.AddMinutes(10), from, to }, new[] { record.StartTime, record.StopTime, listed.StartTime, listed.StopTime });
+
+                    using (Answer("wInPTV"))
+                    {
+                        Field<Button>(epg, "btnPdf").PerformClick();
+                    }
+                    Assert.StartsWith("ListingforLate/Night", PdfText(Path.Combine(data, "wInPTVEpgListing LateNight.pdf"), out int pages));
+                }
+
+                using (SearchDialog search = new SearchDialog(main))
+                {
+                    search.Show();
+                    Field<TextBox>(search, "txtSearch").Text = "late show";
+                    Field<Button>(search, "btnSearch").PerformClick();
+                    Field<ListView>(search, "lvResults").Items[0].Selected = true;
+                    Assert.Contains("VCHIP: TV-14", Field<RichTextBox>(search, "rtxTitle").Text);
+                }
             }
         }
 

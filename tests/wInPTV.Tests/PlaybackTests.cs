@@ -43,6 +43,32 @@ namespace wInPTV.Tests
             Record.StopRecording();
         }
 
+        /// <summary>
+        /// The shutdown prompt at a scheduled stop is left unanswered: once it closes itself the
+        /// machine is shut down, through a stand-in shutdown command.
+        /// </summary>
+        [Fact]
+        public void ScheduledStopWithShutdownShutsDownWhenNobodyCancels()
+        {
+            string folder = NewDataFolder();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            string shutdown = FakeCommand(folder, "shutdown");
+            try
+            {
+                Reminders.stopRecordReminderList.Add(new ReminderData { Title = "Late Film", StopTime = DateTime.Now, ShutdownWhenComplete = true });
+                Reminders.CheckReminders();
+                for (int i = 0; i < 50 && !File.Exists(shutdown); i++)
+                {
+                    Thread.Sleep(100);
+                }
+                Assert.Equal("-h now", File.ReadAllText(shutdown).Trim());
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+            }
+        }
+
         [Fact]
         public void PlayStreamPlaysAUrlThenSnapshotAndCastWork()
         {
@@ -103,12 +129,8 @@ namespace wInPTV.Tests
         public void OpenStorageHandsTheDataFolderToTheSystemsOpener()
         {
             string folder = NewDataFolder("connection1", "unused");
-            string bin = Path.Combine(Path.GetDirectoryName(folder), "bin"), opened = Path.Combine(bin, "opened");
-            Directory.CreateDirectory(bin);
-            File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" > \"" + opened + "\"\n");
-            Process.Start("chmod", "+x " + Path.Combine(bin, "xdg-open")).WaitForExit();
             string path = Environment.GetEnvironmentVariable("PATH");
-            Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+            string opened = FakeCommand(folder, "xdg-open");
             try
             {
                 using (wInPTV main = new wInPTV())

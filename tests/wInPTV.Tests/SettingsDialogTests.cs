@@ -10,6 +10,8 @@ namespace wInPTV.Tests
         public void SaveWritesWhatTheUserEnteredForTheNextStart()
         {
             NewDataFolder();
+            var first = new Settings();
+            Assert.Equal(new[] { 1335, 780 }, new[] { first.mainPanelWidth, first.mainPanelHeight });
             using (var dlg = new SettingsDialogTabbed(null))
             {
                 dlg.Show();

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -7,6 +8,7 @@ using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Linq;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -62,6 +64,37 @@ namespace wInPTV.Tests
             StandInServer.StandInServer server = new StandInServer.StandInServer(FreePort(), RepoFile("stubs/StandInServer/example.json"));
             server.Start();
             return server;
+        }
+
+        /// <summary>
+        /// The stand-in server on a free port, serving the README's example data as changed by the
+        /// caller.
+        /// </summary>
+        public static StandInServer.StandInServer StartServer(Action<JObject> change)
+        {
+            JObject data = JObject.Parse(File.ReadAllText(RepoFile("stubs/StandInServer/example.json")));
+            data["xmltv_file"] = RepoFile("stubs/StandInServer/example.xml");
+            data["media_file"] = RepoFile("stubs/StandInServer/sample.mp4");
+            change(data);
+            string file = Path.Combine(Path.GetTempPath(), "wInPTV.Tests." + Guid.NewGuid().ToString("N") + ".json");
+            File.WriteAllText(file, data.ToString());
+            StandInServer.StandInServer server = new StandInServer.StandInServer(FreePort(), file);
+            server.Start();
+            return server;
+        }
+
+        /// <summary>
+        /// Puts a script of this name first on PATH, beside the data folder, that writes its
+        /// arguments to the returned file; the caller puts PATH back.
+        /// </summary>
+        public static string FakeCommand(string dataFolder, string command)
+        {
+            string bin = Path.Combine(Path.GetDirectoryName(dataFolder), "bin"), log = Path.Combine(bin, command + ".log");
+            Directory.CreateDirectory(bin);
+            File.WriteAllText(Path.Combine(bin, command), "#!/bin/sh\necho \"$@\" > \"" + log + "\"\n");
+            Process.Start("chmod", "+x " + Path.Combine(bin, command)).WaitForExit();
+            Environment.SetEnvironmentVariable("PATH", bin + ":" + Environment.GetEnvironmentVariable("PATH"));
+            return log;
         }
 
         public static int FreePort()
@@ -141,6 +174,10 @@ namespace wInPTV.Tests
                 Assert.Equal("wInPTV Please Configure wInPTV Connections", opened);
                 string[] menus = main.MainMenuStrip.Items.Cast<ToolStripItem>().Where(i => i.Available).Select(i => i.Text).ToArray();
                 Assert.Equal(new[] { "File", "Control", "Audio", "Playlist", "LocalBTV", "HDHR", "Catch-Up", "About" }, menus);
+                // No two items share a shortcut key, so each key reaches its own item.
+                Keys[] shortcuts = main.MainMenuStrip.Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>())
+                    .Select(i => i.ShortcutKeys).Where(k => k != Keys.None).ToArray();
+                Assert.Equal(string.Join(",", shortcuts.Distinct()), string.Join(",", shortcuts));
             }
         }
     }
