@@ -418,7 +418,8 @@ namespace StandInServer
                             ["stream_type"] = "live",
                             ["stream_id"] = x.c.StreamId,
                             ["stream_icon"] = x.c.StreamIcon ?? string.Empty,
-                            ["epg_channel_id"] = x.c.EpgChannelId ?? string.Empty,
+                            // A channel without a guide id gets null, as providers send it.
+                            ["epg_channel_id"] = x.c.EpgChannelId,
                             ["category_id"] = x.c.CategoryId ?? string.Empty,
                             ["custom_sid"] = string.Empty,
                             ["tv_archive"] = x.c.TvArchive,
