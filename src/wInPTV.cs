@@ -251,55 +251,54 @@ namespace wInPTV
 		/// </summary>
 		private string GetMediaInfo()
 		{
-			uint num = 0u;
-			uint num2 = 0u;
-			uint num3 = 0u;
-			uint num4 = 0u;
-			int num5 = 1;
+			uint videoHeight = 0u;
+			uint videoWidth = 0u;
+			uint videoBitrate = 0u;
+			uint audioRate = 0u;
+			int subtitleIndex = 1;
 			// The frame rate is rounded, so 29.97 shows as 30.
-			int num6 = (int)Math.Round(mediaPlayer.Fps);
-			string text = Enum.GetName(typeof(AudioOutputChannel), mediaPlayer.Channel);
-			string text2 = string.Empty;
-			string text3 = string.Empty;
-			StringBuilder stringBuilder = new StringBuilder();
+			int fps = (int)Math.Round(mediaPlayer.Fps);
+			string audioChannel = Enum.GetName(typeof(AudioOutputChannel), mediaPlayer.Channel);
+			string videoCodec = string.Empty;
+			string audioCodec = string.Empty;
+			StringBuilder subtitles = new StringBuilder();
 			if (mediaPlayer.Media == null)
 			{
 				return "No media info available.";
 			}
-			foreach (MediaTrack track in mediaPlayer.Media.Tracks)
+			foreach (MediaTrack mediaTrack in mediaPlayer.Media.Tracks)
 			{
-				MediaTrack mediaTrack = track;
 				switch (mediaTrack.TrackType)
 				{
 				case TrackType.Video:
 				{
 					VideoTrack video = mediaTrack.Data.Video;
-					num = video.Height;
-					num2 = video.Width;
-					num3 = mediaTrack.Bitrate;
-					text2 = mediaPlayer.Media.CodecDescription(mediaTrack.TrackType, mediaTrack.Codec);
+					videoHeight = video.Height;
+					videoWidth = video.Width;
+					videoBitrate = mediaTrack.Bitrate;
+					videoCodec = mediaPlayer.Media.CodecDescription(mediaTrack.TrackType, mediaTrack.Codec);
 					break;
 				}
 				case TrackType.Audio:
-					num4 = mediaTrack.Data.Audio.Rate;
-					text3 = mediaPlayer.Media.CodecDescription(mediaTrack.TrackType, mediaTrack.Codec);
+					audioRate = mediaTrack.Data.Audio.Rate;
+					audioCodec = mediaPlayer.Media.CodecDescription(mediaTrack.TrackType, mediaTrack.Codec);
 					break;
 				case TrackType.Text:
 				{
-					string str = ((mediaTrack.Language != null) ? mediaTrack.Language : "Unknown");
-					stringBuilder.Append(Environment.NewLine + mediaPlayer.SpuDescription[num5].Name + " " + str);
-					num5++;
+					string language = ((mediaTrack.Language != null) ? mediaTrack.Language : "Unknown");
+					subtitles.Append(Environment.NewLine + mediaPlayer.SpuDescription[subtitleIndex].Name + " " + language);
+					subtitleIndex++;
 					break;
 				}
 				}
 			}
 			string bitrateText = string.Empty;
 			// A bitrate of 0 is left out of the text.
-			if (num3 > 0)
+			if (videoBitrate > 0)
 			{
-				bitrateText = " Bitrate: " + num3;
+				bitrateText = " Bitrate: " + videoBitrate;
 			}
-			return "Video: " + mediaPlayer.VideoTrackDescription.ElementAtOrDefault(1).Name + " " + num2 + "x" + num + bitrateText + " FPS: " + num6 + Environment.NewLine + "Video Codec: " + text2 + Environment.NewLine + "Audio: " + mediaPlayer.AudioTrackDescription.ElementAtOrDefault(1).Name + "  " + text + "  Rate: " + num4 + Environment.NewLine + "Audio Codec: " + text3 + stringBuilder.ToString();
+			return "Video: " + mediaPlayer.VideoTrackDescription.ElementAtOrDefault(1).Name + " " + videoWidth + "x" + videoHeight + bitrateText + " FPS: " + fps + Environment.NewLine + "Video Codec: " + videoCodec + Environment.NewLine + "Audio: " + mediaPlayer.AudioTrackDescription.ElementAtOrDefault(1).Name + "  " + audioChannel + "  Rate: " + audioRate + Environment.NewLine + "Audio Codec: " + audioCodec + subtitles.ToString();
 		}
 
 		/// <summary>
@@ -313,32 +312,29 @@ namespace wInPTV
 			fpsMediaPlayer?.Dispose();
 			fpsMediaPlayer = new MediaPlayer(fpsLibvlc);
 			Media media = new Media(fpsLibvlc, link, FromType.FromLocation);
-			string text = Path.Combine(appDataDir, "___fps---.mp4");
-			media.AddOption(":sout=#file{dst=" + text + "}");
+			string probeFile = Path.Combine(appDataDir, "___fps---.mp4");
+			media.AddOption(":sout=#file{dst=" + probeFile + "}");
 			media.AddOption(":sout-keep");
 			fpsMediaPlayer.Play(media);
 			Thread.Sleep(10000);
-			string text2 = "N/A";
-			int num = (int)Math.Round(fpsMediaPlayer.Fps);
+			string resolution = "N/A";
+			int fps = (int)Math.Round(fpsMediaPlayer.Fps);
 			if (fpsMediaPlayer.Media != null)
 			{
-				foreach (MediaTrack track in fpsMediaPlayer.Media.Tracks)
+				foreach (MediaTrack mediaTrack in fpsMediaPlayer.Media.Tracks)
 				{
-					MediaTrack mediaTrack = track;
 					if (mediaTrack.TrackType == TrackType.Video)
 					{
 						VideoTrack video = mediaTrack.Data.Video;
-						uint num2 = video.Height;
-						uint num3 = video.Width;
-						text2 = $"{num3}x{num2}";
+						resolution = $"{video.Width}x{video.Height}";
 					}
 				}
 			}
 			fpsMediaPlayer.Stop();
 			media.Dispose();
 			// The scratch file is removed after the player stops.
-			File.Delete(text);
-			return $"{text2}  {num} FPS";
+			File.Delete(probeFile);
+			return $"{resolution}  {fps} FPS";
 		}
 
 		/// <summary>
@@ -440,14 +436,14 @@ namespace wInPTV
 			// A deep copy is taken so later edits to the tree element don't change what is
 			// recorded as playing.
 			currentlyPlaying = element.DeepCopy();
-			string text = element.link;
+			string link = element.link;
 			if (forceInsecure)
 			{
 				// Replace is ordinal and case-sensitive. Only "https" and "HTTPS" are rewritten,
 				// and every occurrence in the URL is changed, not just the scheme.
-				text = text.Replace("https", "http").Replace("HTTPS", "http");
+				link = link.Replace("https", "http").Replace("HTTPS", "http");
 			}
-			Media media = new Media(libVLC, text, FromType.FromLocation);
+			Media media = new Media(libVLC, link, FromType.FromLocation);
 			// LibVLC takes the user agent as a media option; its SetUserAgent would append its version.
 			if (!string.IsNullOrEmpty(settings.userAgent))
 			{
@@ -748,8 +744,8 @@ namespace wInPTV
 			}
 			else
 			{
-				PlaylistDialog playlistDialog2 = new PlaylistDialog(this);
-				playlistDialog2.ShowDialog();
+				PlaylistDialog playlistDialog = new PlaylistDialog(this);
+				playlistDialog.ShowDialog();
 			}
 			// Only the reminder worker starts right away; the others are started on demand and
 			// must exist before any playback call.
@@ -919,23 +915,23 @@ namespace wInPTV
 		/// </summary>
 		private void takeSnapshotToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			string str = "Unknown";
+			string channelName = "Unknown";
 			if (currentlyPlaying != null)
 			{
-				str = CleanFileName(currentlyPlaying.name);
+				channelName = CleanFileName(currentlyPlaying.name);
 			}
-			string text = Path.Combine(appDataDir, "wInPTVSnapshot_" + str + "_" + GetTimestamp(DateTime.Now) + ".png");
-			bool flag = false;
+			string fileName = Path.Combine(appDataDir, "wInPTVSnapshot_" + channelName + "_" + GetTimestamp(DateTime.Now) + ".png");
+			bool wasPlaying = false;
 			// Playback is paused for the capture and resumed by a second Pause call, because Pause
 			// toggles.
 			if (mediaPlayer.State == VLCState.Playing)
 			{
-				flag = true;
+				wasPlaying = true;
 				mediaPlayer.Pause();
 			}
 			// Width and height of 0 keep the source size.
-			mediaPlayer.TakeSnapshot(0u, text, 0u, 0u);
-			if (flag)
+			mediaPlayer.TakeSnapshot(0u, fileName, 0u, 0u);
+			if (wasPlaying)
 			{
 				mediaPlayer.Pause();
 			}
