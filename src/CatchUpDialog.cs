@@ -60,7 +60,7 @@ namespace wInPTV
             string url, userName, password, providerName;
             GetProvider(playingProvider, out url, out userName, out password, out providerName);
             string uri = GetTimeshiftUri(url, userName, password, playingStreamId, playingStart.AddMinutes(minutes), playingDuration - minutes);
-            mainForm.PlayCatchipUri(uri, playingDuration);
+            mainForm.PlayCatchupUri(uri, playingDuration);
         }
 
         private void LoadCatchup()
@@ -122,7 +122,7 @@ namespace wInPTV
                 foreach (Channel_Entry ce in (channels ?? new Channel_Entry[0]).Where(c => c.CatchUp == 1))
                 {
                     TreeNode child = new TreeNode(ce.Name);
-                    child.ToolTipText = "Archive: " + ce.CacthUpDurationDays + " days";
+                    child.ToolTipText = "Archive: " + ce.CatchUpDurationDays + " days";
                     child.Tag = ce;
                     tn.Nodes.Add(child);
                 }
@@ -265,7 +265,7 @@ namespace wInPTV
             GetProvider(providerNum, out url, out userName, out password, out providerName);
 
             int days;
-            int.TryParse(ce.CacthUpDurationDays, out days);
+            int.TryParse(ce.CatchUpDurationDays, out days);
 
             TreeNodeEntry favorite = new TreeNodeEntry();
             favorite.M3uTE = new m3uTreeElements();
@@ -472,7 +472,7 @@ namespace wInPTV
                 playingDuration = (int)Math.Round((end - start).TotalMinutes);
 
                 string uri = GetTimeshiftUri(url, userName, password, playingStreamId, playingStart, playingDuration);
-                mainForm.PlayCatchipUri(uri, playingDuration);
+                mainForm.PlayCatchupUri(uri, playingDuration);
             }
         }
 

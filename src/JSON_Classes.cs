@@ -48,7 +48,7 @@ namespace wInPTV
         /// Arrives as a string, so it must be parsed before use as a day count.
         /// </summary>
         [JsonProperty("tv_archive_duration")]
-        public string CacthUpDurationDays { get; set; }
+        public string CatchUpDurationDays { get; set; }
     }
 
     /// <summary>

@@ -525,7 +525,7 @@ namespace wInPTV
 		/// <summary>
 		/// Stores the duration so getCatchupDuration can return it while the stream plays.
 		/// </summary>
-		public void PlayCatchipUri(string link, int durationMinutes)
+		public void PlayCatchupUri(string link, int durationMinutes)
 		{
 			catchupDurationMinutes = durationMinutes;
 			PlayUri(link);
