@@ -145,9 +145,9 @@ namespace wInPTV
             if (node.Tag == null) return;
 
             m3uTreeElements channel = (m3uTreeElements)node.Tag;
-            string linktoPlay = string.Empty;
+            string epgName = string.Empty;
             // The resolved link is written back onto the element stored in the node's Tag.
-            string link = mainForm.GetLink(channel.name, channel.groupName, channel.providerName, channel.cuid, ref linktoPlay);
+            string link = mainForm.GetLink(channel.name, channel.groupName, channel.providerName, channel.cuid, ref epgName);
             channel.link = link;
             mainForm.PlayChannel(channel);
             HistoryList.AddHistoryEntry(channel);
@@ -196,8 +196,8 @@ namespace wInPTV
             m3uTreeElements channel = (m3uTreeElements)tvChannels.SelectedNode.Tag;
             // The link is looked up again as on a double-click: favourites are loaded at start,
             // before any playlist, so their own link may be empty.
-            string linktoRecord = string.Empty;
-            channel.link = mainForm.GetLink(channel.name, channel.groupName, channel.providerName, channel.cuid, ref linktoRecord);
+            string epgName = string.Empty;
+            channel.link = mainForm.GetLink(channel.name, channel.groupName, channel.providerName, channel.cuid, ref epgName);
             ManualRecord recordDlg = new ManualRecord();
             DialogResult result = recordDlg.ShowDialog();
             if (result == DialogResult.OK)

@@ -76,9 +76,9 @@ namespace wInPTV
             if (el == null)
                 return;
 
-            string cuid = string.Empty;
+            string epgName = string.Empty;
             // The stream link is fetched again and stored on the element before playing.
-            string link = this.mainForm.GetLink(el.name, el.groupName, el.providerName, el.cuid, ref cuid);
+            string link = this.mainForm.GetLink(el.name, el.groupName, el.providerName, el.cuid, ref epgName);
             el.link = link;
 
             mainForm.PlayChannel(el);
@@ -342,7 +342,7 @@ namespace wInPTV
                 sb.Length = sb.Length - 1;
             }
 
-            rtxTitle.Text = sb.ToString().Replace(@"\", string.Empty); ;
+            rtxTitle.Text = sb.ToString().Replace(@"\", string.Empty);
 
             TimeSpan ts;
             if (DateTime.Now >= prog.StartTime && DateTime.Now < prog.StopTime)
@@ -550,7 +550,7 @@ namespace wInPTV
                         }
 
                         // Setting the sorter sorts the items already added.
-                        this.lvGuideData.ListViewItemSorter = (System.Collections.IComparer)new ListViewItemComparer(0);
+                        this.lvGuideData.ListViewItemSorter = new ListViewItemComparer(0);
                         // Selecting the first row raises SelectedIndexChanged, which fills in the
                         // title and description.
                         if (lvGuideData.Items.Count > 0)
@@ -800,8 +800,8 @@ namespace wInPTV
 
         private void remindAndRecordToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string cuid = string.Empty;
-            string link = this.mainForm.GetLink(selectedChannel.name, selectedChannel.groupName, selectedChannel.providerName, selectedChannel.cuid, ref cuid);
+            string epgName = string.Empty;
+            string link = this.mainForm.GetLink(selectedChannel.name, selectedChannel.groupName, selectedChannel.providerName, selectedChannel.cuid, ref epgName);
 
             TVProgramme prog = this.lvGuideData.SelectedItems[0].Tag as TVProgramme;
             // AddRecordReminder records from startOffset minutes before the listed start to
@@ -811,8 +811,8 @@ namespace wInPTV
 
         private void recordAndShutdownToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string cuid = string.Empty;
-            string link = this.mainForm.GetLink(selectedChannel.name, selectedChannel.groupName, selectedChannel.providerName, selectedChannel.cuid, ref cuid);
+            string epgName = string.Empty;
+            string link = this.mainForm.GetLink(selectedChannel.name, selectedChannel.groupName, selectedChannel.providerName, selectedChannel.cuid, ref epgName);
 
             TVProgramme prog = this.lvGuideData.SelectedItems[0].Tag as TVProgramme;
             Reminders.AddRecordReminder(prog, link, true);
@@ -833,7 +833,7 @@ namespace wInPTV
 
             // The "$" in the file name is replaced by the channel name. The name starts with a
             // backslash, so it is appended directly to appDataDir.
-            string directory = Path.Combine(this.mainForm.appDataDir + pdfFileName.Replace("$", wInPTV.CleanFileName(this.selectedChannel.name)));
+            string filePath = Path.Combine(this.mainForm.appDataDir + pdfFileName.Replace("$", wInPTV.CleanFileName(this.selectedChannel.name)));
 
             using (new CursorWait(false, false))
             {
@@ -842,7 +842,7 @@ namespace wInPTV
                 PdfFont boldFont = PdfFontFactory.CreateFont("Courier-Bold");
                 PdfFont regFont = PdfFontFactory.CreateFont("Courier");
 
-                PdfDocument pdf = new PdfDocument(new PdfWriter(directory));
+                PdfDocument pdf = new PdfDocument(new PdfWriter(filePath));
                 Document document = new Document(pdf);
                 pdf.AddEventHandler(PdfDocumentEvent.START_PAGE, new iTextHeaderFooterEventHandler.PageBorderEventHandler());
                 pdf.AddEventHandler(PdfDocumentEvent.END_PAGE, new iTextHeaderFooterEventHandler.TextFooterEventHandler(document, "wInPTV EPG"));
@@ -907,7 +907,7 @@ namespace wInPTV
                 document.Close();
             }
 
-            MessageBoxEx.Show("PDF File " + directory + " Created", "wInPTV", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, (MessageBoxOptions)0x40000, 3000);
+            MessageBoxEx.Show("PDF File " + filePath + " Created", "wInPTV", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, (MessageBoxOptions)0x40000, 3000);
         }
 
         private void lvGuideData_MouseDoubleClick(object sender, MouseEventArgs e)
@@ -952,13 +952,13 @@ namespace wInPTV
             if (tn.Tag != null)
                 tn = tn.Parent;
 
-            string directory = Path.Combine(this.mainForm.appDataDir + pdfFileName.Replace("$", wInPTV.CleanFileName(tn.Text)));
+            string filePath = Path.Combine(this.mainForm.appDataDir + pdfFileName.Replace("$", wInPTV.CleanFileName(tn.Text)));
 
             var widths = new float[] { 120, 68, 60, 60, 500 };
             PdfFont boldFont = PdfFontFactory.CreateFont("Courier-Bold");
             PdfFont regFont = PdfFontFactory.CreateFont("Courier");
 
-            PdfDocument pdf = new PdfDocument(new PdfWriter(directory));
+            PdfDocument pdf = new PdfDocument(new PdfWriter(filePath));
             Document document = new Document(pdf);
             pdf.AddEventHandler(PdfDocumentEvent.START_PAGE, new iTextHeaderFooterEventHandler.PageBorderEventHandler());
             pdf.AddEventHandler(PdfDocumentEvent.END_PAGE, new iTextHeaderFooterEventHandler.TextFooterEventHandler(document, "wInPTV EPG"));

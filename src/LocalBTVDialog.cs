@@ -123,9 +123,9 @@ namespace wInPTV
 
             GuideDataInitialize();
 
-            if (LocalBTV.GetAiringInfo(selectedChannel.id, localBtvToken, out var program))
+            if (LocalBTV.GetAiringInfo(selectedChannel.id, localBtvToken, out var airingRoot))
             {
-                foreach (var airing in program.airings)
+                foreach (var airing in airingRoot.airings)
                 {
                     AddProgram(airing);
                 }
@@ -177,12 +177,12 @@ namespace wInPTV
             picLogo.Invalidate();
             currentLogo = string.Empty;
 
-            TreeNode madatoryNode = tvChannels.SelectedNode;
+            TreeNode chanNode = tvChannels.SelectedNode;
 
             // Market nodes carry no Tag, so selecting one leaves the guide as it was.
-            if (madatoryNode.Tag is Station)
+            if (chanNode.Tag is Station)
             {
-                selectedChannel = (Station)madatoryNode.Tag;
+                selectedChannel = (Station)chanNode.Tag;
                 PopulateGuideData();
             }
         }
@@ -198,9 +198,9 @@ namespace wInPTV
             if (station == null)
                 return;
 
-            if (LocalBTV.GetAiringInfo(station.id, localBtvToken, out var program) && program.airings.Count > 0)
+            if (LocalBTV.GetAiringInfo(station.id, localBtvToken, out var airingRoot) && airingRoot.airings.Count > 0)
             {
-                var airing = program.airings[0];
+                var airing = airingRoot.airings[0];
 
                 if (!string.IsNullOrEmpty(airing.playback.url))
                 {

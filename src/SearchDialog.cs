@@ -281,14 +281,14 @@ namespace wInPTV
 							// Example: "MPAA:PG-13 TV" splits into "MPAA" and "PG-13 TV". Filter
 							// "mpaa" matches the first part, and the next part up to its first
 							// space gives "mpaa:PG-13".
-							var temp = item.ratings.Split(':');
-							foreach (var rat in settings.ratingsFilters)
+							var segments = item.ratings.Split(':');
+							foreach (var filter in settings.ratingsFilters)
 							{
-								if (!String.IsNullOrEmpty(rat))
+								if (!String.IsNullOrEmpty(filter))
 								{
 									int i = -1;
 									bool found = false;
-									foreach (var combo in temp)
+									foreach (var segment in segments)
 									{
 										// Only the first segment that contains the filter is used
 										// for each filter.
@@ -297,11 +297,11 @@ namespace wInPTV
 											i++;
 											// A match in the last part has no level after it, and a
 											// level without a space is taken whole.
-											if (i + 1 < temp.Length && combo.ToLower().Contains(rat.ToLower()))
+											if (i + 1 < segments.Length && segment.ToLower().Contains(filter.ToLower()))
 											{
-												var next = temp[i + 1] + " ";
+												var next = segments[i + 1] + " ";
 												var rating = next.Substring(0, next.IndexOf(' ', 1));
-												ratings += rat + ":" + rating + "  ";
+												ratings += filter + ":" + rating + "  ";
 												found = true;
 											}
 										}
