@@ -25,7 +25,7 @@ namespace wInPTV
         {
             // Combine gets one already joined string, so the file name's leading backslash is what
             // separates it from the folder.
-            return (Path.Combine(mainForm.appDataDir + favoritesFileName));
+            return Path.Combine(mainForm.appDataDir + favoritesFileName);
         }
 
         public static void LoadFavorites()

@@ -201,7 +201,7 @@ namespace wInPTV
                     }
                 }
 
-                streamTmp = (Stream)GenerateStreamFromString(fileText);
+                streamTmp = GenerateStreamFromString(fileText);
 
                 using (streamTmp)
                 {

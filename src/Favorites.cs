@@ -33,7 +33,7 @@ namespace wInPTV
         {
             // The file name starts with a backslash, so it is appended by string concatenation;
             // Combine gets a single piece.
-            return System.IO.Path.Combine(new string[] { mainForm.appDataDir + favoritesFileName});
+            return System.IO.Path.Combine(mainForm.appDataDir + favoritesFileName);
         }
 
         /// <summary>

@@ -16,7 +16,7 @@ namespace wInPTV
         const MessageBoxOptions TopMostOption = (MessageBoxOptions)0x40000;
 
         wInPTV mainForm;
-        List<HdHomerunChannel> channeList;
+        List<HdHomerunChannel> channelList;
         List<HdHomerunGuideData> guideData;
         HdHomerunChannel selectedChannel;
         Settings settings;
@@ -135,11 +135,9 @@ namespace wInPTV
             // Only the first detected device is used. Both its channel list and its guide come
             // from the same discovery result.
             HdHomerunDevice dev = devList[0];
-            string deviceId = dev.DeviceID;
-            string baseUrl = dev.BaseURL;
             HdHomerunDiscovery disc = HdHomerun.GetHdHomerunDiscovery(dev);
 
-            channeList = HdHomerun.GetHdHomerunChannelList(disc);
+            channelList = HdHomerun.GetHdHomerunChannelList(disc);
 
             guideData = HdHomerun.GetHdHomerunGuide(disc);
 
@@ -180,7 +178,7 @@ namespace wInPTV
             TreeNode channelsNode = new TreeNode("Channels");
             this.tvChannels.Nodes.Add(channelsNode);
 
-            foreach (HdHomerunChannel ch in channeList)
+            foreach (HdHomerunChannel ch in channelList)
             {             
                 // Label is guide number, name and an HD suffix, e.g. "2.1 ABCD (HD)".
                 string strName = ch.GuideNumber + " " + ch.GuideName;
